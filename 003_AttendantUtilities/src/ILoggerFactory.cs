@@ -1,0 +1,10 @@
+namespace Attendant.Utilities
+{
+    /// <summary>
+    /// Supplies a fresh ILogger instance.
+    /// </summary>
+    public interface ILoggerFactory
+    {
+        ILogger CreateLogger();
+    }
+}

@@ -1,0 +1,9 @@
+using TorbeTro;
+
+namespace TorbeTro {
+	public delegate bool DelegateProcessContact (Contact oContactFound);
+	public delegate void DelegateContactAdd	    (Contact oNewContactAdd);
+
+	public delegate void DelegateSettingsChanged	 ();
+	public delegate void DelegateSmsSettingsChanged	 ();
+}

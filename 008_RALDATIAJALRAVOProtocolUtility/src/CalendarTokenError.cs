@@ -1,0 +1,11 @@
+namespace RALDATIA.JALRAVO.ProtocolUtility
+{
+    public enum CalendarTokenError
+    {
+        GenericError,
+        MissingTenantId,
+        MissingApplicationId,
+        MissingSecret,
+        MissingBaseURI
+    }
+}

@@ -1,0 +1,11 @@
+namespace RALDATIA.JALRAVO.ProtocolUtility
+{
+    public enum ConvAITokenError
+    {
+        MissingInstanceId,
+        MissingEncryptionKey,
+        MissingBaseURI,
+        GenericError,
+        MissingAudienceBaseUri
+    }
+}

@@ -1,0 +1,18 @@
+namespace RALDATIA.JALRAVO.ProtocolUtility
+{
+    public enum Dtmf : int
+    {
+        Zero = 0,
+        One = 1,
+        Two = 2,
+        Three = 3,
+        Four = 4,
+        Five = 5,
+        Six = 6,
+        Seven = 7,
+        Eight = 8,
+        Nine = 9,
+        Star = 10,
+        Pound = 11
+    }
+}

@@ -1,0 +1,8 @@
+namespace RALDATIA.JALRAVO.ProtocolUtility
+{
+    public enum ImageType
+    {
+        Undefined,
+        Jpeg
+    }
+}

@@ -1,0 +1,8 @@
+namespace RALDATIA.JALRAVO.ProtocolUtility
+{
+    public enum JalravoCustomFieldDataType
+    {
+        String,
+        Telephone
+    }
+}

@@ -1,0 +1,9 @@
+namespace RALDATIA.JALRAVO.ProtocolUtility
+{
+    public enum JalravoDirectoryType
+    {
+        Private,
+        Public,
+        Department
+    }
+}

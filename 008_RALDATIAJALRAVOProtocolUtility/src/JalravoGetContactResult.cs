@@ -1,0 +1,10 @@
+namespace RALDATIA.JALRAVO.ProtocolUtility
+{
+    public enum JalravoGetContactResult
+    {
+        UnknownError = -1,
+        Success,
+        ContactNotFound,
+        UnauthorizedUser
+    }
+}

@@ -1,0 +1,8 @@
+namespace RALDATIA.JALRAVO.ProtocolUtility
+{
+    public enum JalravoPropertyChange
+    {
+        USER_LANGUAGE,
+        PASSWORD
+    }
+}

@@ -1,0 +1,9 @@
+namespace RALDATIA.JALRAVO.ProtocolUtility
+{
+	public enum JalravoQueueAgenLoginType
+    {
+        LoggedIn,
+        LoggedOut,
+        Pause
+    };
+}

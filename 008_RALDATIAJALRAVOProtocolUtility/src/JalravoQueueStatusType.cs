@@ -1,0 +1,10 @@
+namespace RALDATIA.JALRAVO.ProtocolUtility
+{
+    public enum JalravoQueueStatusType 
+    {
+        Open,
+        Closed,
+        ForcedOpen,
+        ForcedClosed
+    };
+}

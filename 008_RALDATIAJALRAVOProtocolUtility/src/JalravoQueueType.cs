@@ -1,0 +1,8 @@
+namespace RALDATIA.JALRAVO.ProtocolUtility
+{
+    public enum JalravoQueueType
+    {
+        PFIFO = 1,
+		CAMP_ON
+    };
+}

@@ -1,0 +1,9 @@
+namespace RALDATIA.JALRAVO.ProtocolUtility
+{
+    public enum JalravoSearchContactType
+    {
+        Any,
+        Internal,
+        External
+    }
+}

@@ -1,0 +1,9 @@
+namespace RALDATIA.JALRAVO.ProtocolUtility
+{
+    public enum JalravoTelephonyStatusType
+    {
+        Unknown,
+        Idle,
+        Busy
+    }
+}

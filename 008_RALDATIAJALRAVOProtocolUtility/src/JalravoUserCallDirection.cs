@@ -1,0 +1,10 @@
+namespace RALDATIA.JALRAVO.ProtocolUtility
+{
+    public enum JalravoUserCallDirection
+    {
+        Unknown,
+        Incoming,
+        Outgoing,
+        Conference
+    }
+}

@@ -1,0 +1,11 @@
+namespace RALDATIA.JALRAVO.ProtocolUtility
+{
+    public enum LicenseStatus
+    {
+        Invalid,
+        Licensed,
+        Expired,
+        Missing,
+        Expiring
+    }
+}

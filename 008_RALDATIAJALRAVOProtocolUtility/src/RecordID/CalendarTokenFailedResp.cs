@@ -1,0 +1,7 @@
+namespace RALDATIA.JALRAVO.ProtocolUtility.RecordID
+{
+    public class CalendarTokenFailedResp
+    {
+        public const string Reason = "RS";
+    }
+}

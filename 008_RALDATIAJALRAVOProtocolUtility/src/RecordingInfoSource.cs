@@ -1,0 +1,4 @@
+namespace RALDATIA.JALRAVO.ProtocolUtility
+{
+    public enum RecordingInfoSource { CallRecorder, PhoneControl }
+}

@@ -1,0 +1,11 @@
+namespace RicercaRubricaOutlook
+{
+    public interface IMSOutlookResolver
+    {
+        bool Is64Bit();
+
+        string GetInstallDir();
+
+        bool IsInstalled();
+    }
+}

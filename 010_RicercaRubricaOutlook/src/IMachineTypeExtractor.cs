@@ -1,0 +1,7 @@
+namespace RicercaRubricaOutlook
+{
+    public interface IMachineTypeExtractor
+    {
+        MachineType GetMachineType(string binaryPath);
+    }
+}

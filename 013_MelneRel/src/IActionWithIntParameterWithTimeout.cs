@@ -1,0 +1,7 @@
+namespace MelneRel
+{
+  public interface IActionWithIntParameterWithTimeout
+  {
+    bool CanExecuteHotkey(int parameter);
+  }
+}

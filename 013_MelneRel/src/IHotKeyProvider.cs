@@ -1,0 +1,9 @@
+namespace MelneRel
+{
+  using System;
+
+  public interface IHotKeyProvider
+  {
+    event EventHandler<ShortcutEventArgs> HotKeyPressed;
+  }
+}

@@ -1,0 +1,8 @@
+namespace MelneRel
+{
+  public interface IVirtualImageList
+  {
+    ImageLoader Images { get; }
+
+  }
+}
