@@ -13,6 +13,10 @@ namespace TorbeTro {
         ERROR_SEND_AUTHENTICA           = 4,
         ERROR_SENTSMS               = 5,
         ERROR_CREDIT                = 6,
+        GENERIC_ERROR               = 7,
+        SEND_OK                     = 8,
+        OK_STATUS                   = 9,
+        MANAGED_ERROR               = 10,
     }
 
     public interface ISmsMultiProvider  {

@@ -17,6 +17,7 @@ namespace RALDATIA.JALRAVO.ProtocolUtility
         UNDEFINED,
         CUSTOMCALL,
         BUSY,
-        ONHOLD_PENDING_BLIND_TRANSFER
+        ONHOLD_PENDING_BLIND_TRANSFER,
+        NoCall
     }
 }
