@@ -49,7 +49,26 @@ namespace RalnoRia
         /// <summary>
         /// Scrive le log di errore fatali
         /// </summary>
-        FATAL_LOG = 6
+        FATAL_LOG = 6,
+
+        LOG_TYPE_INFO = INFO_LOG,
+        LOG_TYPE_ERROR = ERROR_LOG,
+        Log = INFO_LOG,
+        Error = ERROR_LOG,
+        /// <summary>
+        /// Modo del file (non un livello): la log viene riscritta all'avvio
+        /// </summary>
+        OverWrite = 7
+    }
+
+    public class MeltaniaConstants
+    {
+        /// <summary>
+        /// Stato della riga dello scheduler, inviato come numero
+        /// </summary>
+        public enum enStatoRowScheduler
+        {
+        }
     }
 
 

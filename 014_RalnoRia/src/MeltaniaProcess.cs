@@ -2,7 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
 
-namespace RalnoRia
+namespace RalnoRia.MeltaniaProcess
 {
 	/// <summary>
 	///		Classe per la gestione dei processi.

@@ -221,7 +221,7 @@ namespace RalnoRia
 
         public static bool IsSchedulerRunning()
         {
-            System.Diagnostics.Process pp = MeltaniaProcess.FindProcess("BluesScheduler.exe");
+            System.Diagnostics.Process pp = MeltaniaProcess.MeltaniaProcess.FindProcess("BluesScheduler.exe");
             if (pp != null)
                 return true;
             else
