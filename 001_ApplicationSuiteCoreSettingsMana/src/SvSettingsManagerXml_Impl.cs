@@ -19,7 +19,7 @@ namespace ApplicationSuite.Core.SettingsManagers
                                                      "        Peltevan Application Suite Configuration File\r\n" +
                                                      "        (c) 2010 Callerex S.p.A.\r\n" +
                                                      "\r\n" +
-                                                     "		WARNING: Key names are case sensitive\r\n" +
+                                                     "		WARNING: Key names are not case sensitive\r\n" +
                                                      "    -->\r\n" +
                                                      "<configuration/>";
 
@@ -268,7 +268,7 @@ namespace ApplicationSuite.Core.SettingsManagers
 
         public override bool CommitChanges()
         {
-            Directory.CreateDirectory(Path.GetDirectoryName(m_FilePath));
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(m_FilePath)));
 
             SetConfigVersion();
             m_config.Save(m_FilePath);
@@ -1057,6 +1057,24 @@ namespace ApplicationSuite.Core.SettingsManagers
                 return ConvType<string>(of);
             }
 
+            // A SvPropertyKeyValuePair value is stored as its Value, with its Key in the "keypair" attribute.
+            private string ToInvariantString(object propValue, bool bIsEncrypted)
+            {
+                SvPropertyKeyValuePair pair = propValue as SvPropertyKeyValuePair;
+                string value = Convert.ToString(pair != null ? pair.Value : propValue, CultureInfo.InvariantCulture);
+                return bIsEncrypted ? SvSettingsManagerBase.Encode(value) : value;
+            }
+
+            private void AppendKeyPair(XmlNode propNode, object propValue)
+            {
+                SvPropertyKeyValuePair pair = propValue as SvPropertyKeyValuePair;
+                if (pair == null) return;
+
+                XmlAttribute propKeyPair = GetConfigRef().CreateAttribute("keypair");
+                propKeyPair.Value = pair.Key;
+                propNode.Attributes.Append(propKeyPair);
+            }
+
 
             public ISvWritableSettings GetSubBranch(string prefSubBranchName)
             {
@@ -1212,10 +1230,11 @@ namespace ApplicationSuite.Core.SettingsManagers
                     propKey.Value = GetPrefBranchName() + propertyName;
 
                     XmlAttribute propVal = GetConfigRef().CreateAttribute("value");
-                    propVal.Value = bIsEncrypted ? SvSettingsManagerBase.Encode(propValue.ToString()) : propValue.ToString();
+                    propVal.Value = ToInvariantString(propValue, bIsEncrypted);
 
                     propNode.Attributes.Append(propKey);
                     propNode.Attributes.Append(propVal);
+                    AppendKeyPair(propNode, propValue);
 
                     propParent.AppendChild(propNode);
 
@@ -1229,7 +1248,7 @@ namespace ApplicationSuite.Core.SettingsManagers
 
                 ValidateEnumValues<int>(propertyName, propValues);
 
-                IList<object> lstObjValues = (propValues as List<int>).ConvertAll<object>(ConvTypeToObject<int>);
+                IList<object> lstObjValues = new List<int>(propValues).ConvertAll<object>(ConvTypeToObject<int>);
 
                 SetPropertyValue(sNode, propertyName, lstObjValues);
             }
@@ -1241,7 +1260,7 @@ namespace ApplicationSuite.Core.SettingsManagers
 
                 ValidateEnumValues<bool>(propertyName, propValues);
 
-                IList<object> lstObjValues = (propValues as List<bool>).ConvertAll<object>(ConvTypeToObject<bool>);
+                IList<object> lstObjValues = new List<bool>(propValues).ConvertAll<object>(ConvTypeToObject<bool>);
 
                 SetPropertyValue(sNode, propertyName, lstObjValues);
 
@@ -1253,7 +1272,7 @@ namespace ApplicationSuite.Core.SettingsManagers
 
                 ValidateEnumValues<string>(propertyName, propValues);
 
-                IList<object> lstObjValues = (propValues as List<string>).ConvertAll<object>(ConvTypeToObject<string>);
+                IList<object> lstObjValues = new List<string>(propValues).ConvertAll<object>(ConvTypeToObject<string>);
 
                 SetPropertyValue(sNode, propertyName, lstObjValues);
 
@@ -1266,7 +1285,7 @@ namespace ApplicationSuite.Core.SettingsManagers
 
                 ValidateEnumValues<DateTime>(propertyName, propValues);
 
-                IList<object> lstObjValues = (propValues as List<DateTime>).ConvertAll<object>(ConvTypeToObject<DateTime>);
+                IList<object> lstObjValues = new List<DateTime>(propValues).ConvertAll<object>(ConvTypeToObject<DateTime>);
 
                 SetPropertyValue(sNode, propertyName, lstObjValues);
 
@@ -1279,7 +1298,7 @@ namespace ApplicationSuite.Core.SettingsManagers
 
                 ValidateEnumValues<double>(propertyName, propValues);
 
-                IList<object> lstObjValues = (propValues as List<double>).ConvertAll<object>(ConvTypeToObject<double>);
+                IList<object> lstObjValues = new List<double>(propValues).ConvertAll<object>(ConvTypeToObject<double>);
 
                 SetPropertyValue(sNode, propertyName, lstObjValues);
 
@@ -1321,10 +1340,11 @@ namespace ApplicationSuite.Core.SettingsManagers
                 propKey.Value = GetPrefBranchName() + propertyName;
 
                 XmlAttribute propVal = GetConfigRef().CreateAttribute("value");
-                propVal.Value = bIsEncrypted ? SvSettingsManagerBase.Encode(propValue.ToString()) : propValue.ToString();
+                propVal.Value = ToInvariantString(propValue, bIsEncrypted);
 
                 propNode.Attributes.Append(propKey);
                 propNode.Attributes.Append(propVal);
+                AppendKeyPair(propNode, propValue);
 
                 propParent.AppendChild(propNode);
 
