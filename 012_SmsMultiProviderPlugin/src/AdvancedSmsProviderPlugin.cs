@@ -50,3 +50,6 @@ namespace SmsMultiProviderPlugin
         GET_CREDIT
     }
 }
+
+// The console host's namespace (the host program is not in this repository); nothing in it is used here.
+namespace BluesAttendantConsole { }

@@ -430,7 +430,7 @@ namespace SmsMultiProviderPlugin
             CreditResStruct oResult = (CreditResStruct)e.Result;
 
             //---- logica aggiornamento della label dopo il test ------
-            if (oResult.oCode == ErrorCode.OK_STATUS)
+            if (oResult.oCode == ErrorCode.OK)
                 this.lblCredito.Text = string.Format(GetStringResource("IDS_LBL_CREDITO_RIMANENTE", _Language) + " {0}", oResult._Credit);
             else
                 this.lblCredito.Text = string.Format(GetStringResource("IDS_LBL_CREDITO_RIMANENTE", _Language) + " {0}", "-");
@@ -439,7 +439,7 @@ namespace SmsMultiProviderPlugin
             if (oResult._testMode)
             {
                 //--- evidenzia il risultato del test ---
-                if (oResult.oCode == ErrorCode.OK_STATUS)
+                if (oResult.oCode == ErrorCode.OK)
                     MessageBox.Show(GetStringResource("IDS_MSG_VERIFICA_OK", _Language), GetStringResource("IDS_MSG_TIT_VERIFICA_ACCOUNT", _Language),MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
                 else
                     MessageBox.Show(GetStringResource("IDS_MSG_AUTH_FAIL", _Language), GetStringResource("IDS_MSG_TIT_VERIFICA_ACCOUNT", _Language), MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -503,7 +503,7 @@ namespace SmsMultiProviderPlugin
             this.txtPassword = new JALRAVO.GUI.Controls.AttendantUIControls.AttendantTextBox();
             this.lblGateWay = new DevExpress.XtraEditors.LabelControl();
             this.txtGateWay = new JALRAVO.GUI.Controls.AttendantUIControls.AttendantTextBox();
-            this.cmdVerify = new global::WideButton();
+            this.cmdVerify = new WideButton();
             this.lblMittente = new DevExpress.XtraEditors.LabelControl();
             this.txtMittente = new JALRAVO.GUI.Controls.AttendantUIControls.AttendantTextBox();
             this.lblCredito = new DevExpress.XtraEditors.LabelControl();

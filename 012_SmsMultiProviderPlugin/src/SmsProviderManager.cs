@@ -11,6 +11,7 @@ using System.Xml.Serialization;
 using Attendant.Utilities;
 using TorbeTro;
 using RalnoRia;
+using RequestMethodType = SmsMultiProviderPlugin.RequestMethodEnum;
 
 namespace SmsMultiProviderPlugin
 {
@@ -190,7 +191,7 @@ namespace SmsMultiProviderPlugin
             m_logger = m_logger ?? m_loggerFactory.CreateLogger();
             m_logger.EnableLog(m_iniFileSettings.ReadBool(sSECTION_GENERALE, sENTRY_ENABLE_LOG, sTRUE_VALUE));
             m_logger.SetClassName("SmsProviderManager");
-            m_logger.SetLogFile(m_externalLogPath);
+            m_logger.SetLogFile(Path.Combine(m_externalLogPath, "SmsProviderManager.log"));
             m_logger.SetLogMode(LogType.LOG_TYPE_INFO);
         }
 
@@ -210,7 +211,7 @@ namespace SmsMultiProviderPlugin
                 case EncodingTypeEnum.MD5:
                     return Utility.MD5Encode(sValue);
                 case EncodingTypeEnum.URL:
-                    return sValue;
+                    return Uri.EscapeDataString(sValue);
                 default:
                     return sValue;
             }
@@ -716,7 +717,11 @@ namespace SmsMultiProviderPlugin
 
         public bool TestConnection(string sProviderID, string sUser, string sPassword, ref string sCredit)
         {
-            return true;
+            string sMyProviderID = String.IsNullOrEmpty(sProviderID) ? m_iniFileSettings.ReadString(sSECTION_GENERALE, sENTRY_ACTIVE_PROVIDER, false) : sProviderID;
+            ErrorCode eErrorCode = ErrorCode.MANAGED_ERROR;
+            TestConnection(sMyProviderID, m_iniFileSettings.ReadString(sMyProviderID, sENTRY_SENDER, false), sUser, sPassword,
+                m_iniFileSettings.ReadString(sMyProviderID, sENTRY_GATEWAY, false), ref sCredit, ref eErrorCode);
+            return eErrorCode == ErrorCode.OK;
         }
     }
 }
