@@ -129,6 +129,6 @@ namespace ElvoNo.Http.Client
                       .KeyValue("Body", responseStreamReader.ReadToEnd());
         }
 
-        private static System.Collections.Generic.IDictionary<string, string> ToDictionary(WebHeaderCollection headersCollection) => headersCollection.AllKeys.ToDictionary(key => key, key => headersCollection[key]);
+        private static global::System.Collections.Generic.IDictionary<string, string> ToDictionary(WebHeaderCollection headersCollection) => headersCollection.AllKeys.ToDictionary(key => key, key => headersCollection[key]);
     }
 }

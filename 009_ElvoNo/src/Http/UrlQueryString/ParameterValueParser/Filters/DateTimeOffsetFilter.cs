@@ -1,6 +1,6 @@
 namespace ElvoNo.Http.UrlQueryString.ParameterValueParser.Filters
 {
-    public class DateTimeOffsetFilter : Parameter<System.DateTimeOffset, DateTimeOffsetFilter.Operators>
+    public class DateTimeOffsetFilter : Parameter<global::System.DateTimeOffset, DateTimeOffsetFilter.Operators>
     {
 
         #region Operator enum

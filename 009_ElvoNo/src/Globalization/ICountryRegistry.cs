@@ -1,0 +1,7 @@
+namespace ElvoNo.Globalization
+{
+    public interface ICountryRegistry
+    {
+        Country GetCountry(string code);
+    }
+}

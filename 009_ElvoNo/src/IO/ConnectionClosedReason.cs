@@ -1,0 +1,8 @@
+namespace ElvoNo.IO
+{
+    public enum ConnectionClosedReason
+    {
+        Unknown,
+        ConnectionLost
+    }
+}

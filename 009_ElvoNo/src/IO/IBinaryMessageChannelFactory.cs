@@ -1,0 +1,7 @@
+namespace ElvoNo.IO
+{
+    public interface IBinaryMessageChannelFactory
+    {
+        IBinaryMessageChannel Create(IStream stream);
+    }
+}

@@ -1,0 +1,7 @@
+namespace ElvoNo.IO
+{
+    internal interface IHeadersBuilder
+    {
+        byte[] Build(int contentLength);
+    }
+}

@@ -1,0 +1,8 @@
+namespace ElvoNo.IO
+{
+    internal interface IMessageSenderReceiver
+    {
+        void Send(byte[] message);
+        byte[] WaitForNextMessage();
+    }
+}

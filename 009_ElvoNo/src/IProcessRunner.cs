@@ -1,0 +1,7 @@
+namespace ElvoNo
+{
+	public interface IProcessRunner
+	{
+		ProcessRunResult Run(ProcessRunConfiguration configuration);
+	}
+}

@@ -1,0 +1,7 @@
+namespace ElvoNo.Logging
+{
+    public interface ILogBuilderFactory
+    {
+        ILogBuilder StartNew(string header);
+    }
+}
