@@ -15,7 +15,7 @@ namespace RicercaRubricaOutlook
 
         public void Log(LogType debugLog, string component, string message)
         {
-            _tclLog.Log(debugLog, component, message);
+            _tclLog.Log((RalnoRia.LogType)debugLog, component, message);
         }
 
         public void LogException(Exception exception)
