@@ -54,8 +54,10 @@ namespace Attendant.Utilities
             var destRect = new Rectangle(0, 0, width, height);
             var resized = new Bitmap(width, height);
 
-            // Carries over the source DPI so the result draws at the same physical size.
-            resized.SetResolution(picture.HorizontalResolution, picture.VerticalResolution);
+            // Carries over the source DPI so the result draws at the same physical size; Mono's
+            // in-memory bitmaps report 0 DPI, which SetResolution refuses, so those keep the default.
+            if (picture.HorizontalResolution > 0 && picture.VerticalResolution > 0)
+                resized.SetResolution(picture.HorizontalResolution, picture.VerticalResolution);
 
             using (var graphics = Graphics.FromImage(resized))
             {

@@ -202,7 +202,7 @@ namespace Attendant.Utilities
         private static string RemoveDiacriticsViaUnicodeEncoding(string inputString)
         {
             byte[] bytes = Encoding.GetEncoding("ISO-8859-8").GetBytes(inputString);
-            var latin8Converted = Encoding.UTF8.GetString(bytes);
+            var latin8Converted = Encoding.GetEncoding("ISO-8859-8").GetString(bytes);
 
             // If the round trip changes the length, the converted text is returned as is.
             if (latin8Converted.Length != inputString.Length)
