@@ -395,21 +395,6 @@ namespace MelneRel
                 case (Char)Keys.D9:
                     MathKey = Keys.NumPad9;
                     break;
-                case '*': // Moltiplicazione
-                    MathKey = Keys.Multiply;
-                    break;
-                case '+': // Addizione
-                    MathKey = Keys.Add;
-                    break;
-                case '-': // Sottrazione
-                    MathKey = Keys.Subtract;
-                    break;
-                case '.': // Decimale
-                    MathKey = Keys.Decimal;
-                    break;
-                case '/': // Divisione
-                    MathKey = Keys.Divide;
-                    break;
             }
             return MathKey;
         }
@@ -525,6 +510,7 @@ namespace MelneRel
             {
                 // Create the window itself
                 CreateParams cp = new CreateParams();
+                cp.Caption = string.Empty;
                 // Default CreateParams give a window with no visible style that still has a handle
                 // to receive WM_HOTKEY; hotkey messages are posted to the creating thread, so that
                 // thread needs a running message loop.

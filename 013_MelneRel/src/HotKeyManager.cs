@@ -20,7 +20,7 @@ namespace MelneRel
         private const int TEST_HOT_KEY_ID = 666;
 
         /// <summary>
-        /// This even will be raised whenever an HotKey is pressed. Only if the HotKey didn't have any delegate associated
+        /// This event will be raised whenever a global HotKey is pressed that has no delegate, or no form to run it
         /// </summary>
         [System.ComponentModel.Category("HotKeyP ress")]
         [System.ComponentModel.Description("Occurs when an HotKey was pressed.")]

@@ -83,7 +83,7 @@ namespace MelneRel
                     {
                         DateTime oDate1 , oDate2 ;
 
-                        if (p1.Tag.GetType() == typeof(CustomTag))
+                        if (p1.Tag is CustomTag && p2.Tag is CustomTag)
                         {
                             oDate1 = ((CustomTag)p1.Tag).oDateForCompare;
                             oDate2 = ((CustomTag)p2.Tag).oDateForCompare;}

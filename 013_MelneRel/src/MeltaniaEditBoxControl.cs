@@ -570,6 +570,7 @@ namespace MelneRel
                     if (Text.Length == 0  || this.SelectedText.Length == 0 )
                         return;
 
+                    System.Windows.Forms.Clipboard.SetDataObject(this.SelectedText, false);
                     this.Text = this.Text.Remove(this.SelectionStart, this.SelectedText.Length);
                     if(OnUpdateFromMenu != null)
                         OnUpdateFromMenu(this, this.Text);

@@ -81,7 +81,7 @@ namespace MelneRel
             set
             {
                 moSelectedTabHeader = value;
-                if (moSelectedTabHeader < 0 || moSelectedTabHeader > moTabHeaderList.Count)
+                if (moSelectedTabHeader < 0 || moSelectedTabHeader >= moTabHeaderList.Count)
                 {
                     moSelectedTabHeader = 0;
                     return;
@@ -598,7 +598,7 @@ namespace MelneRel
             Log("CustomShowTabHeader 3");
             TabHeaderCtrl oTabHeader = CustomGetTabHeaderCtrl(sTabKey);
             if (oTabHeader == null) { return false; }
-            CustomSelectedTabHeader = moLayoutPanel.Controls.IndexOf(oTabHeader);
+            CustomSelectedTabHeader = moTabHeaderList.IndexOf(oTabHeader);
             moPanel.SelectedTab = oTabHeader;
             oTabHeader.TextTabHeaderColor = FocusTabTextColor;
             Log("CustomSelectTabHeader FINISH");
