@@ -102,6 +102,9 @@ namespace Tests
         {
             string ini;
             bool changed = false;
+            var xunitContext = SynchronizationContext.Current;
+            // As on the host's UI thread: the Verify/credit worker reports back through the form's message loop.
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             using (var gateway = new Gateway("demo", "secret", 10).Start())
             using (var form = new Form())
             {
@@ -124,6 +127,7 @@ namespace Tests
                 option.Controls["txtPassword"].Text = "p4ss word";
                 Assert.True(sms.SaveOptionSettings());
             }
+            SynchronizationContext.SetSynchronizationContext(xunitContext);
             Assert.True(changed);
             IFileIni settings = new FileIniManagerFactory().GetFileIniManager(ini);
             Assert.Equal("DemoPost", settings.ReadString("General", "Active"));
