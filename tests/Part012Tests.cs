@@ -103,14 +103,15 @@ namespace Tests
             string ini;
             bool changed = false;
             var xunitContext = SynchronizationContext.Current;
-            // As on the host's UI thread: the Verify/credit worker reports back through the form's message loop.
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             using (var gateway = new Gateway("demo", "secret", 10).Start())
             using (var form = new Form())
             {
                 var sms = Init(gateway, "DemoGet", "secret", out ini);
                 Control option = sms.GetOptionControlForm(() => changed = true, LanguageOption.IDM_ITALIAN);
                 form.Controls.Add(option);
+                // The credit worker reports on a pool thread: Mono's WinForms context (installed by each new control) posts
+                // to the first thread that made a control, which in a parallel run may be another test's.
+                SynchronizationContext.SetSynchronizationContext(new SynchronizationContext());
                 form.Show();
                 Control label = option.Controls["lblCredito"];
                 for (int i = 0; i < 500 && !label.Text.EndsWith("10.00"); i++)
