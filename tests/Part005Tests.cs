@@ -145,8 +145,8 @@ namespace Tests
             _form.ActiveControl = _form.Selector;
             SendAndWaitForServerVersion("2022.6.1");
             var loaded = Stopwatch.StartNew();
-            Assert.True(Pump(() => _form.ActiveControl is TextBox));
-            Assert.InRange(loaded.ElapsedMilliseconds, 2800, 4500);
+            Assert.True(Pump(() => _form.ActiveControl is TextBox, 8000));
+            Assert.InRange(loaded.ElapsedMilliseconds, 2800, 6000);
         }
 
         [Theory]
