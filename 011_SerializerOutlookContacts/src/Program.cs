@@ -144,7 +144,7 @@ namespace SerializerOutlookContacts
                         oMapi.Logout();
 					}
 					else
-                        m_oLog.Log(LogType.Error, "Main", "La funzione NetMAPI.Init(true) è fallita");
+                        m_oLog.Log(LogType.Error, "Main", "La funzione oMapi.Login() è fallita");
 
                     NetMAPI.Term();
 				}
@@ -190,6 +190,8 @@ namespace SerializerOutlookContacts
 			if (m_iRecursiveLevel > 20)
 			{
 				m_oLog.Log(LogType.Log, "LoadOutlookContacts: " + m_iRecursiveLevel, "!! Recursive level troppo alta, esco.");
+				m_iRecursiveLevel--;
+				return;
 			}
 			
 			MAPIContact oContact = null;
@@ -224,23 +226,23 @@ namespace SerializerOutlookContacts
 							oContact.GetName(sb, MAPIContact.NameType.GivenName);
 							if(sb.Length > 0) sContatto +=	sb.ToString() + " ";
 							
-							sb = sb.Remove(0, sb.Length);
-							
 							m_oLog.Log(LogType.Log, "LoadOutlookContacts: " + m_iRecursiveLevel, "Preso GIVEN_NAME: " + sb.ToString());
+							
+							sb = sb.Remove(0, sb.Length);
 
 							oContact.GetName(sb, MAPIContact.NameType.MiddleName);
 							if(sb.Length > 0) sContatto +=	sb.ToString() + " ";
 
-							sb = sb.Remove(0, sb.Length);
-							
 							m_oLog.Log(LogType.Log, "LoadOutlookContacts: " + m_iRecursiveLevel, "Preso MIDDLE_NAME: " + sb.ToString());
+							
+							sb = sb.Remove(0, sb.Length);
 							
 							oContact.GetName(sb, MAPIContact.NameType.Surname);
 							if(sb.Length > 0) sContatto +=	sb.ToString() + " ";
 
-							sb = sb.Remove(0, sb.Length);
-							
 							m_oLog.Log(LogType.Log, "LoadOutlookContacts: " + m_iRecursiveLevel, "Preso SURNAME: " + sb.ToString());
+							
+							sb = sb.Remove(0, sb.Length);
 							
 							//prendo il nome dell'azienda
 							oContact.GetCompany(sbAzienda);
