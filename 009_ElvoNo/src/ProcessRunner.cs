@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Diagnostics;
 using System.Text;
 using System.Threading;
@@ -70,7 +71,7 @@ namespace ElvoNo
 			{
 				process.PriorityClass = priority;
 			}
-			catch (InvalidOperationException e)
+			catch (Exception e) when (e is InvalidOperationException || e is Win32Exception)
 			{
 				LogSetPriorityException(e);
 			}

@@ -22,6 +22,7 @@ namespace ElvoNo.IO
 
         private bool _isInitialized;
         private bool _isDisposed;
+        private int _isConnectionClosedRaised;
 
         private Task _consumerTaskForMessageSending;
         private Task _consumerTaskForReceivingMessages;
@@ -186,6 +187,10 @@ namespace ElvoNo.IO
 
         private void RaiseConnectionClosed(object sender, ConnectionClosedEventArgs e, string taskName)
         {
+            if (Interlocked.Exchange(ref _isConnectionClosedRaised, 1) == 1) return;
+
+            RequireTheStopOfTheConsumerTasks();
+
             try
             {
                 ConnectionClosed?.Invoke(this, e);

@@ -12,7 +12,7 @@ namespace ElvoNo.Web.Administration
         /// Gets the certificate for a specific IIS binding, assuming that a certificate can be found.
         /// </summary>
         /// <param name="binding">The binding.</param>
-        /// <returns>The certificate for that binding, or <c>null</c>.</returns>
+        /// <returns>The certificate for that binding; throws an InvalidOperationException when the store has none.</returns>
         X509Certificate2 GetCertificateFor(IBinding binding);
     }
 }

@@ -74,7 +74,8 @@ namespace ElvoNo.Web.Administration
 						.Bindings
 						.Where(IsHttps)
 						.OrderByDescending(binding => Priority(GetRootUri(binding)))
-						.Select(ToCertificate);
+						.Select(ToCertificate)
+						.ToList();
 				}
 				catch (Exception e)
 				{
