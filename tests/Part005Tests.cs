@@ -57,7 +57,7 @@ namespace Tests
             var settingsFile = Path.Combine(_folder, MixedSettings.SettingsFileName);
             File.WriteAllText(settingsFile, "<configuration>" + preferences + "</configuration>");
             var settings = new MixedSettings(new SvSettingsManagerXml_Impl(settingsFile, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, MixedSettings.SchemaFileName)));
-            _connection = new JalravoServerConnection(new WindowsFormsSynchronizationContext());
+            _connection = new JalravoServerConnection(_form);
             _controller = Program.Join(_form, settings, _connection, new Log4NetLoggerFactory(), _recorder, _recorder, _recorder);
             _form.ErrorMessageBox = _recorder;
             _listener.Start();

@@ -35,8 +35,10 @@ namespace JALRAVO.GUI
             var settings = new MixedSettings(new SvSettingsManagerXml_Impl(JalravoFolders.GetApplicationSettingsFolder() + MixedSettings.SettingsFileName,
                                                                            Path.Combine(Application.StartupPath, MixedSettings.SchemaFileName)));
             var form = new MainForm();
-            var connection = new JalravoServerConnection(new WindowsFormsSynchronizationContext());
+            var connection = new JalravoServerConnection(form);
             Join(form, settings, connection, loggerFactory, new MsTeamsClientStandIn(), new MsTeamsRejoinWindowCloserStandIn(), new WebExClientStandIn());
+            // The server's messages are handed to the form's thread, which needs the form's handle.
+            var handle = form.Handle;
             try
             {
                 connection.Connect(settings.ServerAddress, settings.ServerPort);

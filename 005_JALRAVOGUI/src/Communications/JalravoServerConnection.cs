@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.IO;
 using System.Net.Sockets;
 using System.Text;
@@ -11,19 +12,19 @@ namespace JALRAVO.Communications
 {
     /// <summary>
     /// The console's connection to its telephony server: protocol frames over TCP. The server's
-    /// messages are handled on the UI thread (through the given synchronization context).
+    /// messages are handled on the UI thread (the thread of the given control, e.g. the main form).
     /// </summary>
     public class JalravoServerConnection : ISessionService, IServerCommunicationService, ICallsCommandsRequest, IDisposable
     {
-        private readonly SynchronizationContext _uiContext;
+        private readonly ISynchronizeInvoke _uiThread;
         private readonly object _sendLock = new object();
         private TcpClient _client;
         private NetworkStream _stream;
         private long _sequenceNumber;
 
-        public JalravoServerConnection(SynchronizationContext uiContext)
+        public JalravoServerConnection(ISynchronizeInvoke uiThread)
         {
-            _uiContext = uiContext;
+            _uiThread = uiThread;
         }
 
         public ServerInfo ConnectedServerInfo { get; private set; }
@@ -77,7 +78,7 @@ namespace JALRAVO.Communications
                         buffer.Remove(0, frame.Length);
                         long sequenceNumber = 0;
                         if (JalravoMessageConverter.StringToObject(frame, ref sequenceNumber, out IServerMessage message) == JalravoError.NoError)
-                            _uiContext.Post(_ => Handle(message), null);
+                            _uiThread.BeginInvoke(new Action(() => Handle(message)), null);
                     }
                 }
             }
