@@ -211,7 +211,7 @@ namespace Tests
                 tabs.CustomAddTabAlert("notes", null, "2", "two calls");
                 Assert.True(tabs.CustomGetTabHeaderCtrl("notes").Controls["lblAlert"].Visible);
                 tabs.CustomMoveTabHeader("notes", 0);
-                Assert.Equal(0, tabs.CustomGetTabHeaderIndex("notes"));
+                Assert.Equal("notes", tabs.CustomGetTabHeaderCtrl(0).Name);
                 Assert.True(tabs.CustomRemoveTabHeaderCtrl("contacts"));
                 Assert.False(tabs.CustomIsKeyPresent("contacts"));
             }

@@ -349,6 +349,7 @@ namespace MelneRel
             if (iPos <= moLayoutPanel.Controls.Count)
             {
                 moLayoutPanel.Controls.SetChildIndex(htmlTabHeader, iPos);
+                LoadTabHeaderCtrl();
             }
             Log("CustomAddTabHeaderCtrl FINISH");
             return bReturn;
@@ -379,6 +380,7 @@ namespace MelneRel
             if (iPos <= moLayoutPanel.Controls.Count)
             {
                 moLayoutPanel.Controls.SetChildIndex(htmlTabHeader, iPos);
+                LoadTabHeaderCtrl();
             }
             Log("CustomAddTabHeaderCtrl FINISH");
             return bReturn;
@@ -425,6 +427,7 @@ namespace MelneRel
             if (iPos <= moLayoutPanel.Controls.Count)
             {
                 moLayoutPanel.Controls.SetChildIndex(oTabHeader, iPos);
+                LoadTabHeaderCtrl();
             }
             Log("CustomAddTabHeaderCtrl FINISH");
             return bReturn;
@@ -674,6 +677,7 @@ namespace MelneRel
             if (iNewPosition <= moLayoutPanel.Controls.Count && oTabHeader != null)
             {
                 moLayoutPanel.Controls.SetChildIndex(oTabHeader, iNewPosition);
+                LoadTabHeaderCtrl();
             }
             Log("CustomMoveTabHeader FINISH");
         }
