@@ -71,8 +71,8 @@ namespace Examples
             {
                 foreach (var name in new[] { "Calls", "Contacts", "Notes" })
                 {
-                    var panel = new Panel { BackColor = Color.White };
-                    panel.Controls.Add(new Label { Text = name + " panel", Location = new Point(10, 10), AutoSize = true });
+                    var panel = new Panel { BackColor = Color.LightYellow };
+                    panel.Controls.Add(new Label { Text = name + " panel", Location = new Point(10, 10), AutoSize = true, ForeColor = Color.Black });
                     tabs.CustomAddTabHeaderCtrl(name.ToLowerInvariant(), name, null, Block(Color.White, 12), Block(Color.LightBlue, 12),
                         Block(Color.Silver, 12), Block(Color.LightSteelBlue, 12), null, null, panel);
                 }
