@@ -8,18 +8,11 @@ namespace MelneRel
     /// </summary>
     public class MeltaniaLabelControl : System.Windows.Forms.Label
     {
-        // Required designer variable.
-        private System.ComponentModel.IContainer components = null;
-
-        #region CONSTRUCTOR
-
         /// <summary>
         /// The base constructor
         /// </summary>
         public MeltaniaLabelControl()
         {
-            // This call is required by the Windows Form Designer.
-            InitializeComponent();
         }
         /// <summary>
         /// The parametrized constructor
@@ -30,30 +23,6 @@ namespace MelneRel
             /// Required for Windows.Forms Class Composition Designer support
             ///
             container.Add(this);
-            //
-            // This call is required by the Windows Form Designer.
-            //
-            InitializeComponent();
-        }
-        #endregion
-
-        #region DISPOSE
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-        #endregion
-
-        private void InitializeComponent()
-        {
-            // 
-            // MeltaniaLabelControl
-            //
-            this.components = new System.ComponentModel.Container();
         }
     }
 }
