@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using CyviTix;
 using log4net;
 using MelneRel;
 using MeltaniaVirtualListView;
