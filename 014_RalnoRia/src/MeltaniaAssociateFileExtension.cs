@@ -60,7 +60,7 @@ namespace RalnoRia
             if (!IsAssociated(sFileExt))
                 return false;
 
-            RegistryKey ActionNameCommandSubKey = Registry.ClassesRoot.CreateSubKey(sFileExt + "File" + "\\shell" + "\\" + sFileCommand);
+            RegistryKey ActionNameCommandSubKey = Registry.ClassesRoot.CreateSubKey(sFileExt.Substring(1) + "File" + "\\shell" + "\\" + sFileCommand);
             ActionNameCommandSubKey.SetValue("", sActionName);
 
             return true;

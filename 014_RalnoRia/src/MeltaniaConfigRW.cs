@@ -100,6 +100,7 @@ namespace RalnoRia
                         {
                             m_oXmlDocument.SelectSingleNode(sXPath).Attributes[i].Value = sAttributeValue;
                             m_oXmlDocument.Save(m_sFileConfig);
+                            bResult = true;
                         }
                     }
                 }
@@ -113,14 +114,17 @@ namespace RalnoRia
 
                     newNode = m_oXmlDocument.CreateNode(XmlNodeType.Element, m_sChildName, "");
 
-                    XmlAttribute attr = m_oXmlDocument.CreateAttribute(m_sKeyAttribute, m_sKeyAttribute, sAttributeKeyValue);
+                    XmlAttribute attr = m_oXmlDocument.CreateAttribute(m_sKeyAttribute);
+                    attr.Value = sAttributeKeyValue;
                     newNode.Attributes.Append(attr);
 
-                    XmlAttribute attr1 = m_oXmlDocument.CreateAttribute(sAttribute, sAttribute, sAttributeValue);
+                    XmlAttribute attr1 = m_oXmlDocument.CreateAttribute(sAttribute);
+                    attr1.Value = sAttributeValue;
                     newNode.Attributes.Append(attr1);
 
                     node.AppendChild(newNode);
                     m_oXmlDocument.Save(m_sFileConfig);
+                    bResult = true;
                 }
 
             }

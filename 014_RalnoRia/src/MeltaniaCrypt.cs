@@ -359,6 +359,7 @@ namespace RalnoRia
             cryptoStream.Close();
 
             // Return decrypted bytes.
+            Array.Resize(ref plainTextBytes, decryptedByteCount);
             return plainTextBytes;
         }
 

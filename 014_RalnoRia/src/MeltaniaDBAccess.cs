@@ -350,7 +350,7 @@ namespace RalnoRia
                 }
                 else
                 {
-                    tItem = m_oConnectionOdbc.GetSchema("Columns");                
+                    tItem = m_oConnectionOdbc.GetSchema("Columns", new string[] { null, null, sTableName });                
                 }
 
                 if (tItem != null)

@@ -62,7 +62,7 @@ namespace RalnoRia
 
             try
             {
-                fs = new FileStream(sFileSerialize, FileMode.OpenOrCreate, System.IO.FileAccess.Write);
+                fs = new FileStream(sFileSerialize, FileMode.Create, System.IO.FileAccess.Write);
                 cryptic = new DESCryptoServiceProvider();
                 cryptic.Key = ASCIIEncoding.ASCII.GetBytes(sKey);
                 cryptic.IV = ASCIIEncoding.ASCII.GetBytes(sIV);

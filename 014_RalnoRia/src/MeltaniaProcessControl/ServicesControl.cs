@@ -39,7 +39,7 @@ namespace RalnoRia.MeltaniaProcessControl
             MeltaniaIni IniFile = new MeltaniaIni(m_PathApplicazione + "BluesServiceHost.ini");
             m_UserName = IniFile.ReadStringValueFromIni("Settings", "User", false);
 
-            if (string.IsNullOrEmpty(m_UserName) && m_UserName.Length == 0)
+            if (string.IsNullOrEmpty(m_UserName) || m_UserName.Length == 0)
             {
                 IsAdminUserConfigured = false;
             }
