@@ -43,6 +43,22 @@ namespace RalnoRia.MeltaniaProcess
 		}
 
 		/// <summary>
+		/// Nome del processo; "" se il processo è terminato dopo l'elenco
+		/// (Mono legge il nome solo quando viene chiesto)
+		/// </summary>
+		private static string GetProcessName(Process p)
+		{
+			try
+			{
+				return p.ProcessName;
+			}
+			catch (InvalidOperationException)
+			{
+				return "";
+			}
+		}
+
+		/// <summary>
 		/// Cerca il primo processo che ha come nome quello specificato precedentemente
 		/// </summary>
 		/// <returns>Processo identificato</returns>
@@ -52,7 +68,7 @@ namespace RalnoRia.MeltaniaProcess
              
 			foreach(Process p in aMyProcesses)
 			{
-				if (String.Compare(p.ProcessName, m_sAppName, true) == 0)
+				if (String.Compare(GetProcessName(p), m_sAppName, true) == 0)
 				{
 					return p;
 				}
@@ -71,7 +87,7 @@ namespace RalnoRia.MeltaniaProcess
 			Process[] aMyProcesses = System.Diagnostics.Process.GetProcesses();
 			foreach(Process p in aMyProcesses)
 			{
-				if (String.Compare(p.ProcessName, sProcessName, true) == 0)
+				if (String.Compare(GetProcessName(p), sProcessName, true) == 0)
 				{
 					return true;
 				}
@@ -91,7 +107,7 @@ namespace RalnoRia.MeltaniaProcess
 			Process[] aMyProcesses = System.Diagnostics.Process.GetProcesses();
 			foreach(Process p in aMyProcesses)
 			{
-				if (String.Compare(p.ProcessName, sProcessName, true) == 0)
+				if (String.Compare(GetProcessName(p), sProcessName, true) == 0)
 				{
 					if (p.Id != Id) 
 					{
@@ -170,7 +186,7 @@ namespace RalnoRia.MeltaniaProcess
             int iCount=0;
 			foreach(Process p in aMyProcesses)
 			{
-                if (String.Compare(p.ProcessName, m_sAppName, true) == 0)
+                if (String.Compare(GetProcessName(p), m_sAppName, true) == 0)
                 {
                     iCount++;
                 }

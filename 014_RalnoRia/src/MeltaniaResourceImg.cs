@@ -144,7 +144,7 @@ namespace RalnoRia
 
 			try
 			{
-				if (m_sPathImagesFolder.Length==0 || !File.Exists(m_sPathImagesFolder + "\\" + sImageID))
+				if (m_sPathImagesFolder.Length==0 || !File.Exists(Path.Combine(m_sPathImagesFolder, sImageID)))
 				{
 					//
 					// Reperisco la risorsa immagine corrente richiesta, confrontandola con quelle
@@ -159,7 +159,7 @@ namespace RalnoRia
 				}
 				else
 				{
-					Bitmap oBit = new Bitmap(m_sPathImagesFolder + "\\" + sImageID);
+					Bitmap oBit = new Bitmap(Path.Combine(m_sPathImagesFolder, sImageID));
 					oImg = oBit;
 				}				
 			}
@@ -216,7 +216,7 @@ namespace RalnoRia
 
 			try
 			{
-				if (m_sPathImagesFolder.Length==0 || !File.Exists(m_sPathImagesFolder + "\\" + sImageID + sFILE_EXTENSION_BMP))
+				if (m_sPathImagesFolder.Length==0 || !File.Exists(Path.Combine(m_sPathImagesFolder, sImageID + sFILE_EXTENSION_BMP)))
 				{
 					Stream oStr = m_oRisorseGrafiche.GetManifestResourceStream(m_sImageNameSpace + "." + sImageID + sFILE_EXTENSION_BMP);				
 					StreamReader sr = new StreamReader(oStr);
@@ -224,7 +224,7 @@ namespace RalnoRia
 				}
 				else
 				{
-					Bitmap oBit = new Bitmap(m_sPathImagesFolder + "\\" + sImageID + sFILE_EXTENSION_BMP);
+					Bitmap oBit = new Bitmap(Path.Combine(m_sPathImagesFolder, sImageID + sFILE_EXTENSION_BMP));
 					return oBit;
 				}				
 			}
