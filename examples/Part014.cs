@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Globalization;
@@ -22,6 +23,8 @@ namespace Examples
     //   014 miner <port> [seconds=10]                     listen for miner datagrams
     //   014 bsh <folder> <app> <relative path> [--del]    register a program for the service host
     //   014 process <name> [program args]                 process utilities (start and wait, count, find)
+    //   014 kill <name>                                   force-kill the first process of that name (service-host account)
+    //   014 auth <folder> <key> [value]                   authentication configuration (<folder>/auth.ini, [main])
     //   014 serialize <file> <text> [key8 iv8]            serialise a string, plain or DES
     //   014 config <file> <root> <child> <keyAttr> <key> <attr> [value]   XML config attribute
     //   014 registry <path> <name> <value>                HKCU value, start-up entry, file association
@@ -111,6 +114,24 @@ namespace Examples
                     Process.SetProcessToAnalyze(args[1]);
                     Console.WriteLine(args[1] + ": exists " + Process.ProcessExists() + ", count " + Process.GetProcessCount() + ", first id " + (Process.FindProcess()?.Id.ToString() ?? "-"));
                     return 0;
+                case "kill":
+                    Console.WriteLine("killed: " + new ServicesControl(Path.GetTempPath()).ForceKill(args[1]));
+                    return 0;
+                case "auth":
+                    var auth = new IniAuthentication { ConfigurationPath = args[1], ConfigurationFileName = "auth.ini" };
+                    auth.EnableLog(new MeltaniaLog());
+                    try
+                    {
+                        if (args.Length > 3)
+                            Console.WriteLine("written: " + auth.WriteConfigurationProperty(args[2], args[3]));
+                        Console.WriteLine(args[2] + " = " + auth.ReadConfigurationProperty(args[2]));
+                    }
+                    catch (Exception e)
+                    {
+                        Console.WriteLine(e.Message);
+                        return 1;
+                    }
+                    return 0;
                 case "serialize":
                     bool des = args.Length > 4;
                     bool written = des ? MeltaniaSerializeObject.CryptSerializeObject(args[2], args[1], args[3], args[4]) : MeltaniaSerializeObject.SerializeObject(args[2], args[1]);
@@ -159,7 +180,7 @@ namespace Examples
                         Console.WriteLine("points " + path.PointCount + ", bounds " + path.GetBounds());
                     return 0;
             }
-            Console.WriteLine("usage: 014 crypt|ini|db|csv|mail|scheduler|miner|bsh|process|serialize|config|registry|win|format|resource|image|round ... (see examples/Part014.cs)");
+            Console.WriteLine("usage: 014 crypt|ini|db|csv|mail|scheduler|miner|bsh|process|kill|auth|serialize|config|registry|win|format|resource|image|round ... (see examples/Part014.cs)");
             return 1;
         }
 
@@ -216,6 +237,22 @@ namespace Examples
             }
             Console.WriteLine("associated: " + MeltaniaAssociateFileExtension.IsAssociated(args[2]) + ", action name: " + MeltaniaAssociateFileExtension.SetAssociateActionName(args[2], "Apri con Attendant", "open"));
             return 0;
+        }
+
+        // the configuration part of an authentication provider (the providers themselves are loaded by the program that uses them)
+        private class IniAuthentication : Authentication
+        {
+            public override int ConnectToAuthorizationProvider() { return 0; }
+            public override void DisconnectFromAuthorizationProvider() { }
+            public override int Authenticate(string username, string password, out Dictionary<string, string> info) { info = null; return LogonOnDomain(username, "", password); }
+            public override int Authenticate(Dictionary<string, string> p, out Dictionary<string, string> info) { info = null; return 0; }
+            public override Dictionary<string, string> GetAuthParameters() { return null; }
+            public override Dictionary<string, string> GetSysParameters() { return null; }
+            public override bool CheckAuthParameters(Dictionary<string, string> p, ref string message) { return true; }
+            public override List<string> GetConfigurationKeys() { return null; }
+            public override bool HasAlternativeUserNameKey { get { return false; } }
+            public override string GetAlternativeUserNameKey { get { return ""; } }
+            public override bool UserExists(string userName) { return false; }
         }
     }
 }
