@@ -44,7 +44,7 @@ namespace Tests
                 while (db.NextRecord())
                 {
                     string nome = ""; int id = 0;
-                    Assert.True(db.ReadFiled("nome", ref nome) && db.ReadFiled("id", ref id));
+                    Assert.True(db.ReadField("nome", ref nome) && db.ReadFiled("id", ref id));
                     rows.Add(id + nome);
                 }
                 Assert.Equal(new[] { "1Mario", "2Anna" }, rows);
