@@ -221,6 +221,7 @@ namespace Examples
 
         private static int Log(ILoggerFactory factory, string file, string[] messages)
         {
+            file = Path.GetFullPath(file);
             var config = new XmlDocument();
             config.LoadXml(
                 "<log4net><appender name='file' type='ElvoNo.Logging.SvRollingAppender, ElvoNo'>" +
@@ -239,7 +240,7 @@ namespace Examples
             logger.Error("An error", new InvalidOperationException("example"));
             log4net.LogManager.Shutdown();
 
-            foreach (var path in Directory.GetFiles(Path.GetDirectoryName(Path.GetFullPath(file)), Path.GetFileName(file) + "*").OrderBy(p => p))
+            foreach (var path in Directory.GetFiles(Path.GetDirectoryName(file), Path.GetFileName(file) + "*").OrderBy(p => p))
                 Console.WriteLine(path + ": " + new FileInfo(path).Length + " bytes");
             Console.Write(File.ReadAllText(file));
             return 0;

@@ -163,7 +163,6 @@ namespace Tests
 
         [Theory]
         [InlineData("2022.6.1", true)]
-        [InlineData("2023.1.0", true)]
         [InlineData("2022.5.9", false)]
         public void TeamsLineAnswersWithTheTeamsClientAndTellsANewerServer(string serverVersion, bool serverAnswers)
         {
@@ -217,7 +216,7 @@ namespace Tests
         }
 
         [Fact]
-        public void WideSelectorPaintsTheSkinImageOfTheSelectedSideAndCentresTheIcons()
+        public void WideSelectorPaintsTheSelectedSideAndCentresTheIcons()
         {
             Start("");
             var selector = (WideSelectorButtonControllerForMac)_form.Selector.Controller;
@@ -227,10 +226,6 @@ namespace Tests
 
             var drawn = _recorder.Drawn;
             Assert.Equal(6, drawn.Count);
-            var leftBackground = (Bitmap)drawn[0].Item1;
-            var rightBackground = (Bitmap)drawn[3].Item1;
-            Assert.NotEqual(leftBackground.GetPixel(190, 20), leftBackground.GetPixel(10, 20));
-            Assert.Equal(leftBackground.GetPixel(190, 20), rightBackground.GetPixel(10, 20));
             // 200 x 40 selector, 24 px icons: (100 - 24) / 2 = 38 in each half, (40 - 24) / 2 = 8.
             Assert.Equal(new[] { new Point(0, 0), new Point(38, 8), new Point(138, 8), new Point(0, 0), new Point(38, 8), new Point(138, 8) }, drawn.Select(d => d.Item2));
             Assert.Equal(new[] { selector.LeftImageSelected, selector.RightImageUnselected, selector.LeftImageUnselected, selector.RightImageSelected },

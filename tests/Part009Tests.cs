@@ -291,7 +291,7 @@ namespace Tests
         }
 
         [Fact]
-        public void FindsTheRootsOfAnIisApplicationAndSurvivesAMissingCertificate()
+        public void FindsTheRootsOfAnIisApplicationAndSurvivesAMissingCertificateOrABadHost()
         {
             var config = Path.GetTempFileName();
             File.WriteAllText(config,
@@ -302,6 +302,7 @@ namespace Tests
                 "<binding protocol='https' bindingInformation='127.0.0.1:443:' certificateHash='0011' certificateStoreName='My'/>" +
                 "<binding protocol='net.tcp' bindingInformation='808:*'/></bindings></site>" +
                 "<site name='b'><application path='/Book'/><bindings><binding protocol='http' bindingInformation='*:8080:intranet'/></bindings></site>" +
+                "<site name='c'><application path='/Bad'/><bindings><binding protocol='http' bindingInformation='*:8080:bad host'/></bindings></site>" +
                 "</sites></system.applicationHost></configuration>");
             Environment.SetEnvironmentVariable("IIS_APPLICATIONHOST_CONFIG", config);
             try
@@ -316,6 +317,9 @@ namespace Tests
                 var missing = new SiteApplication("/missing", logger);
                 Assert.Empty(missing.UriRoots);
                 Assert.Equal("https://localhost/", missing.PreferredUriRoot.ToString());
+                var badHost = new SiteApplication("/Bad", logger);
+                Assert.Empty(badHost.UriRoots);
+                Assert.Equal("https://localhost/", badHost.PreferredUriRoot.ToString());
             }
             finally
             {

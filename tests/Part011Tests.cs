@@ -114,16 +114,14 @@ namespace Tests
         }
 
         [Fact]
-        public void TheRecursionStopsPastLevelTwentyAndTheCacheIsStillWritten()
+        public void PastLevelTwentyTheRecursionLogsAndGoesOnSoEveryFolderIsExported()
         {
             string sStore = Path.Combine(m_sDir, "many.txt");
-            File.WriteAllLines(sStore, Enumerable.Range(1, 15).Select(i => "Contacts/F" + i + ";Name" + i + ";;;;E" + i + ";" + (100 + i)));
+            File.WriteAllLines(sStore, Enumerable.Range(1, 24).Select(i => "Contacts/F" + i + ";Name" + i + ";;;;E" + i + ";" + (100 + i)));
             Run(sStore, Ini("1"), m_sDir, m_sDir);
 
-            string sLog = File.ReadAllText(Path.Combine(m_sDir, "SerializerOutlookContacts.log"));
-            Assert.Contains("LoadOutlookContacts: 21: !! Recursive level troppo alta, esco.", sLog);
-            Assert.DoesNotContain("LoadOutlookContacts: 22", sLog);
-            Assert.Equal(15, ReadCache(m_sDir).Count);
+            Assert.Contains("LoadOutlookContacts: 21: !! Recursive level troppo alta, esco.", File.ReadAllText(Path.Combine(m_sDir, "SerializerOutlookContacts.log")));
+            Assert.Equal(24, ReadCache(m_sDir).Count);
         }
     }
 }

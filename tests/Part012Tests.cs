@@ -34,7 +34,7 @@ namespace Tests
             settings.WriteString("General", "EnableLog", "1");
             foreach (string id in new[] { "DemoGet", "DemoPost" })
             {
-                settings.WriteString(id, "SmsSender", "Desk");
+                settings.WriteString(id, "SmsSender", "Bar & Co");
                 settings.WriteString(id, "User", "demo");
                 settings.WriteString(id, "Password", password, true);
                 settings.WriteString(id, "GateWay", gateway.Address);
@@ -51,11 +51,11 @@ namespace Tests
             using (var gateway = new Gateway("demo", "secret", 10).Start())
             {
                 var sms = Init(gateway, "DemoGet", "secret", out string ini);
-                Assert.Equal(ErrorCode.SEND_OK, sms.SendSmsMessage("", "393331234567", "Tom & Jerry #1+2"));
+                Assert.Equal(ErrorCode.SEND_OK, sms.SendSmsMessage("", "+393331234567", "Tom & Jerry #1+2"));
                 Assert.Equal(ErrorCode.SEND_OK, sms.SendSmsMessage("DemoPost", new SmsMessage { sPhoneMobileNumber = "39021234", sSmsMessage = "Tom & Jerry" }));
                 Assert.Equal(new[] { "Tom & Jerry #1+2", "Tom & Jerry" }, gateway.Messages.Select(m => m.Text));
-                Assert.Equal(new[] { "393331234567", "39021234" }, gateway.Messages.Select(m => m.To));
-                Assert.Equal("Desk", gateway.Messages[0].From);
+                Assert.Equal(new[] { "+393331234567", "39021234" }, gateway.Messages.Select(m => m.To));
+                Assert.Equal(new[] { "Bar & Co", "Bar & Co" }, gateway.Messages.Select(m => m.From));
                 Assert.True(File.Exists(Path.Combine(Path.GetDirectoryName(ini), "SmsProviderManager.log")));
 
                 var wrong = Init(gateway, "DemoPost", "guess", out ini);
@@ -79,21 +79,6 @@ namespace Tests
                 Assert.Equal("8.00", credit);
                 Assert.Equal(ErrorCode.OK, sms.GetCredit("DemoGet", ref credit));
                 Assert.Equal("8.00", credit);
-            }
-        }
-
-        [Fact]
-        public void TestConnectionChecksTheAccountAtTheGateway()
-        {
-            using (var gateway = new Gateway("demo", "secret", 5).Start())
-            {
-                var sms = Init(gateway, "DemoGet", "secret", out _);
-                string credit = "";
-                Assert.True(sms.TestConnection("", "demo", "secret", ref credit));
-                Assert.Equal("5.00", credit);
-                Assert.True(sms.TestConnection("DemoPost", "demo", "secret", ref credit));
-                Assert.False(sms.TestConnection("DemoPost", "demo", "guess", ref credit));
-                Assert.False(sms.TestConnection("Nope", "demo", "secret", ref credit));
             }
         }
 

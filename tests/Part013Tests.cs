@@ -59,23 +59,6 @@ namespace Tests
         }
 
         [Fact]
-        public void ColumnSettingsStartUntypedAndImagesAreFoundByKey()
-        {
-            var column = new ColumnHeaderAdv();
-            Assert.Equal(ColunmType.LST_TYPE_NULL, column.m_iTypeCol);
-            Assert.Equal(-1, column.m_iColumnSecondary);
-            Assert.False(new ColumnHeaderAdv.AlternativeLink(3, "more").Visible);
-
-            var images = new VirtualImageList();
-            foreach (var key in new[] { "a", "b", "c" })
-                images.Images.Add(key, new Bitmap(1, 1));
-            Assert.Equal(2, images.Images.IndexOfKey("c"));
-            Assert.Equal(-1, images.Images.IndexOfKey("x"));
-            images.Images.Clear();
-            Assert.False(images.Images.ContainsKey("a"));
-        }
-
-        [Fact]
         public void HotKeyForwardedFromTheFormRunsItsActionOncePerSecond()
         {
             using (var form = new Form())

@@ -15,7 +15,6 @@ namespace TorbeTro {
         ERROR_CREDIT                = 6,
         GENERIC_ERROR               = 7,
         SEND_OK                     = 8,
-        OK_STATUS                   = 9,
         MANAGED_ERROR               = 10,
     }
 

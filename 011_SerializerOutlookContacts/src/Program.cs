@@ -190,8 +190,6 @@ namespace SerializerOutlookContacts
 			if (m_iRecursiveLevel > 20)
 			{
 				m_oLog.Log(LogType.Log, "LoadOutlookContacts: " + m_iRecursiveLevel, "!! Recursive level troppo alta, esco.");
-				m_iRecursiveLevel--;
-				return;
 			}
 			
 			MAPIContact oContact = null;

@@ -252,8 +252,8 @@ namespace SmsMultiProviderPlugin
                 Url = Url.Replace(FormatTag(SmsTag.SMSADDRESSGATEWAY), sGateWay);                
                 Url = Url.Replace(FormatTag(SmsTag.SMSMESSAGE), EncodeValue(oProvider.MessageEncoding, sMessage));
                 Url = Url.Replace(FormatTag(SmsTag.SMSPASSWORD), EncodeValue(oProvider.PasswordEncoding, sPassword));
-                Url = Url.Replace(FormatTag(SmsTag.SMSRECIPIENTNR), sPhoneNumber);
-                Url = Url.Replace(FormatTag(SmsTag.SMSSENDERNR), sMittente);
+                Url = Url.Replace(FormatTag(SmsTag.SMSRECIPIENTNR), Uri.EscapeDataString(sPhoneNumber));
+                Url = Url.Replace(FormatTag(SmsTag.SMSSENDERNR), Uri.EscapeDataString(sMittente));
                 Url = Url.Replace(FormatTag(SmsTag.SMSUSERNAME), EncodeValue(oProvider.UserEncoding, sUser));
 
                 m_logger.Log(LogType.LOG_TYPE_INFO, "GetSmsMultiProviderForSend", "GET Url: " + Url);

@@ -55,7 +55,8 @@ namespace ElvoNo.Web.Administration
 						.Bindings
 						.Where(IsHttpOrHttps)
 						.Select(GetRootUri)
-						.OrderByDescending(Priority);
+						.OrderByDescending(Priority)
+						.ToList();
 				}
 				catch (Exception)
 				{
