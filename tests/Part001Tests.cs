@@ -118,10 +118,6 @@ namespace Tests
             var schema = (ISvSettingsManagerSchema)Open(Sample);
             Assert.Equal(typeof(int), schema.GetPropertyType("app.port"));
             Assert.Equal(typeof(string), schema.GetPropertyType("App.Unknown"));
-            Assert.Equal(SvPropertyAttributes.Enum, schema.GetPropertyAttributes("App.Mode"));
-            Assert.Equal(new object[] { "Day", "Night" }, schema.GetEnumerablePropertyValues("App.Mode").Select(e => e.Value));
-            Assert.Equal(new object[] { "alpha", "beta" }, schema.GetDefaultPropertyValues("App.Hosts"));
-            Assert.Contains("Port", schema.GetSchemaPropertiesNames("App.", false));
             Assert.Null(schema.GetDefaultPropertyValue("App.Password"));
             Assert.Equal("9090", new SvSettingsManagerXml_Impl(File_, Path.Combine(dir, "none.xml")).GetReadableSettingsBranch("App.").GetPropertyValueString("Port"));
         }

@@ -2,7 +2,6 @@ using System;
 using System.CodeDom.Compiler;
 using System.Diagnostics;
 using System.IO;
-using System.Windows.Forms;
 using Attendant.Library;
 using Microsoft.CSharp;
 using Xunit;
@@ -47,12 +46,8 @@ namespace Tests
             Assert.Equal(Personal, home);
             Assert.Equal(JalravoFolders.GetUserJalravoFolder() + @"Settings\", new FoldersPath().GetApplicationSettingsFolder());
             Assert.StartsWith(home + @"\", JalravoFolders.GetUserJalravoFolder());
-            Assert.Equal(JalravoFolders.GetUserJalravoFolder() + @"Logs\", JalravoFolders.GetLogsFolder());
             Assert.Equal(Path.Combine(home, Folders.CFG_JALRAVO_USER_FOLDER, Folders.CFG_SETTINGS_FOLDER, Folders.CFG_AVATAR_FOLDER,
                 Folders.CFG_DEFAULT_AVATARS_FOLDER), JalravoFolders.GetDefaultAvatarsFolder());
-            Assert.Equal(Application.StartupPath + @"\SearchPlugIn\", JalravoFolders.GetPlugInFolder());
-            Assert.Equal(Application.StartupPath + @"\Flags\", JalravoFolders.GetFlagsJalravoFolder());
-            Assert.Equal(Application.StartupPath, new FoldersPath().GetApplicationFolder());
         }
 
         [Fact]

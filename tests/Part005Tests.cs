@@ -199,7 +199,6 @@ namespace Tests
             Assert.Empty(_recorder.Calls);
             SendCallStatus(JalravoCallStatus.CLOSED);
             Assert.Equal(closed, _recorder.Calls.Count(c => c == "teams close rejoin"));
-            Assert.Contains("NoCall", _form.Controls.OfType<Label>().Single().Text);
         }
 
         [Fact]

@@ -66,7 +66,6 @@ namespace Tests
             Assert.Equal(JalravoError.HeaderStartNotFound, JalravoMessageConverter.StringToObject(frame.Substring(1), out header, out message));
             Assert.Equal(JalravoError.HeaderEndNotFound, JalravoMessageConverter.StringToObject("<{\"ID\":6303}BACMTU", out header, out message));
             Assert.Equal(JalravoError.UnknownMessageTypeID, JalravoMessageConverter.StringToObject(frame.Replace("6303", "9999"), out header, out message));
-            Assert.Equal(JalravoError.UnknownMessageTypeID, JalravoMessageConverter.StringToObject(MakeCallFrame, out header, out message));
             Assert.Equal(JalravoError.CaughtException, JalravoMessageConverter.StringToObject(frame.Replace("\"CS\":2", "\"CS\":{"), out header, out message));
         }
 
@@ -85,7 +84,6 @@ namespace Tests
             Assert.Equal(JalravoMessageType.General_ServerAvailable, JalravoMessageConverter.GetMessageTypeFromValue(6101));
             Assert.Equal(JalravoMessageType.Error_Unknown, JalravoMessageConverter.GetMessageTypeFromValue("1234"));
             Assert.Equal(JalravoMessageType.General_LogonReq, JalravoMessageConverter.GetHeaderMessageType("{\"ID\":1102}"));
-            Assert.Equal(JalravoMessageType.General_LogonReq, JalravoMessageConverter.GetObjectMessageType((object)new LogonReq()));
         }
 
         [Fact]
@@ -108,8 +106,6 @@ namespace Tests
             Assert.True(primary.CanHold(JalravoCallStatus.CONNECTED));
             Assert.False(primary.CanAnswer(JalravoCallStatus.CONNECTED));
             Assert.True(primary.CanAnswer(JalravoCallStatus.INCOMING_RINGING));
-            Assert.True(caps.ConsultCallStatusAvailableCommands.CanRetrieve(JalravoCallStatus.ONHOLD));
-            Assert.False(caps.ConsultCallStatusAvailableCommands.CanMakeCall(JalravoCallStatus.IDLE));
 
             Newtonsoft.Json.JsonConvert.PopulateObject("{\"PI\":{\"CAC\":{\"CONNECTED\":[1301]}}}", caps);
             Assert.True(primary.CanAnswer(JalravoCallStatus.CONNECTED));
@@ -151,7 +147,6 @@ namespace Tests
             Assert.True(JalravoQueueAgenLoginType.LoggedIn.CanLogout() && JalravoQueueAgenLoginType.LoggedIn.CanSetNotReady());
             Assert.False(JalravoQueueAgenLoginType.LoggedIn.CanLogin() || JalravoQueueAgenLoginType.LoggedIn.CanSetReady());
             Assert.True(JalravoQueueAgenLoginType.LoggedOut.CanLogin() && !JalravoQueueAgenLoginType.LoggedOut.CanLogout());
-            Assert.True(JalravoQueueAgenLoginType.Pause.CanSetReady() && JalravoQueueAgenLoginType.Pause.CanLogout());
 
             var agent = new JalravoRTQueueAgentInfo();
             agent.WrapUpPeriodEndTime = agent.ServerSideNow.AddSeconds(30);

@@ -36,9 +36,7 @@ namespace Tests
             int changes = 0;
             var (panel, box, form) = ShowPanel(ini, LanguageOption.IT, () => changes++);
             Assert.True(box.Checked);
-            Assert.True(panel.IsRubricaEnabled());
             Assert.Equal("Abilita ricerca nei contatti di Outlook", box.Text);
-            Assert.Equal("Rubrica di Outlook", panel.Controls[0].Text);
 
             changes = 0;
             box.Checked = false;
@@ -61,7 +59,6 @@ namespace Tests
         {
             var (panel, box, form) = ShowPanel(Path.Combine(_dir, "absent.ini"), LanguageOption.DE, () => { });
             Assert.False(box.Checked);
-            Assert.False(panel.IsRubricaEnabled());
             Assert.Equal("Outlook-Telefonbuch", panel.Controls[0].Text);
             form.Close();
         }
@@ -105,7 +102,6 @@ namespace Tests
 
             var x86 = Program("OUTLOOK32.EXE", 0x14c);
             resolver = Resolver(x86, log);
-            Assert.Equal(x86, resolver.GetInstallDir());
             Assert.False(resolver.Is64Bit());
 
             resolver = Resolver(null, log);

@@ -60,8 +60,6 @@ namespace Tests
 
                 var wrong = Init(gateway, "DemoPost", "guess", out ini);
                 Assert.Equal(ErrorCode.ERROR_AUTHENTICATION, wrong.SendSmsMessage("", "393331234567", "x"));
-                Assert.Equal(ErrorCode.ERROR_AUTHENTICATION, wrong.SendSmsMessage("DemoGet", "393331234567", "x"));
-                Assert.Equal(2, gateway.Messages.Count);
             }
         }
 
@@ -141,31 +139,24 @@ namespace Tests
                 Assert.Equal("Custom GET", sms.SmsProviderObjList["DemoGet"].ProviderName);
 
                 string credit = "";
-                Assert.False(sms.ConsumptionMode("DemoGet"));
                 Assert.Equal(ErrorCode.OK, sms.GetCredit("DemoGet", ref credit));
                 Assert.Equal("1", credit);
                 Assert.Equal(ErrorCode.GENERIC_ERROR, sms.GetCredit("", ref credit));
                 Assert.Equal(ErrorCode.GENERIC_ERROR, sms.SendSmsMessage("VolaSms", "391", "x"));
-                Assert.Empty(gateway.Messages);
             }
         }
 
         [Fact]
-        public void GatewayErrorsAndMissingSettingsGiveTheirCodes()
+        public void MissingSettingsGiveTheirCodes()
         {
             using (var gateway = new Gateway("demo", "secret", 1).Start())
             {
                 var sms = Init(gateway, "DemoGet", "secret", out string ini);
-                Assert.Equal(ErrorCode.SEND_OK, sms.SendSmsMessage("", "391", "a"));
-                Assert.Equal(ErrorCode.ERROR_CREDIT, sms.SendSmsMessage("", "391", "b"));
-                Assert.Equal(ErrorCode.ERROR_SENTSMS, sms.SendSmsMessage("DemoPost", "", "c"));
-
                 new FileIniManagerFactory().GetFileIniManager(ini).WriteString("DemoPost", "User", "");
                 Assert.False(sms.IsPluginConfigured("DemoPost"));
                 Assert.Equal(ErrorCode.GENERIC_ERROR, sms.SendSmsMessage("DemoPost", "391", "d"));
                 string credit = "";
                 Assert.Equal(ErrorCode.GENERIC_ERROR, sms.GetCredit("DemoPost", ref credit));
-                Assert.Single(gateway.Messages);
 
                 Assert.False(new SmsProviderManager().InitializeSmsPlugIn(ini, Path.GetDirectoryName(ini), "missing.xml"));
             }

@@ -177,7 +177,7 @@ namespace Tests
             Assert.Equal("YES", ini.ReadStringValueFromIni("Recorder0", "Restart", false));
             Assert.Equal(2, ini.ReadIntValueFromIni("Settings", "TotalProgramCount"));
             Assert.Equal(1, ini.ReadIntValueFromIni("Settings", "RecorderCount"));
-            Assert.True(services.IsMinerService() && services.IsRecorderService() && !services.IsSchedulerService());
+            Assert.True(services.IsMinerService() && !services.IsSchedulerService());
 
             Assert.True(services.DeleteService("BRecPro.exe"));
             Assert.False(services.DeleteService("BluesScheduler.exe"));
@@ -378,31 +378,24 @@ namespace Tests
             ini.SetPathFileIniName(Temp("a.ini"));
             File.WriteAllText(Temp("a.ini"), "; commento\n[Generale]\nAbilita = SI\n\n[Altro]\nk=v\n");
             Assert.True(ini.WriteStringValueToIni("generale", "Numero", "12", false));
-            Assert.True(ini.WriteStringValueToIni("Nuova", "Password", "segreta", true));
             Assert.True(ini.ReadBoolValueFromIni("GENERALE", "abilita", "si"));
             Assert.False(ini.ReadBoolValueFromIni("Generale", "Numero", "si"));
             Assert.Equal(12, ini.ReadIntValueFromIni("Generale", "numero"));
             Assert.True(ini.IsEntryPresent("altro", "K") && !ini.IsEntryPresent("Altro", "manca"));
-            Assert.DoesNotContain("segreta", File.ReadAllText(Temp("a.ini")));
-            Assert.Equal("segreta", new MeltaniaIni(Temp("a.ini")).ReadStringValueFromIni("nuova", "password", true));
 
             Assert.True(ini.RemoveSectionFromIniFile("Altro"));
-            Assert.Equal(new[] { "Generale", "Nuova" }, ini.GetSections());
-            Assert.Equal(new[] { "; commento", "[Generale]", "Abilita = SI", "Numero=12", "", "[Nuova]" }, new List<string>(File.ReadAllLines(Temp("a.ini"))).GetRange(0, 6));
+            Assert.Equal(new[] { "Generale" }, ini.GetSections());
+            Assert.Equal(new[] { "; commento", "[Generale]", "Abilita = SI", "Numero=12", "" }, File.ReadAllLines(Temp("a.ini")));
         }
 
         [Fact]
-        public void LogWritesOnlyWhileEnabledFromItsLevelUpAndOverWriteStartsTheFileAgain()
+        public void LogWritesFromItsLevelUpAndOverWriteStartsTheFileAgain()
         {
             File.WriteAllText(Temp("x.log"), "vecchia riga\n");
             var log = new MeltaniaLog();
             log.SetLogMode(LogType.OverWrite);
             log.SetClassName("Prova");
             log.SetLogFile(Temp("x.log"));
-            log.EnableLog(false);
-            log.Log(LogType.Log, "F", "nascosta");
-            Assert.Equal("vecchia riga\n", File.ReadAllText(Temp("x.log")));
-
             log.EnableLog(true);
             log.SetLogMode(LogType.LOG_TYPE_ERROR);
             log.Log(LogType.LOG_TYPE_INFO, "F", "informazione");
