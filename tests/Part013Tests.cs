@@ -107,16 +107,24 @@ namespace Tests
             }
         }
 
+        // A private field of the hot key registered under the name.
+        private static object HotKeyField(HotKeyManager manager, string name, string field)
+        {
+            var hotKey = ((IDictionary)typeof(HotKeyManager).GetField("_publicHotKeys", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(manager))[name];
+            return hotKey.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(hotKey);
+        }
+
         // What the OS does for a system-wide hot key: post WM_HOTKEY to the hot key's hidden window (Mono's queue).
         private static void PostHotKey(HotKeyManager manager, string name, int id)
         {
-            var hotKeys = (IDictionary)typeof(HotKeyManager).GetField("_publicHotKeys", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(manager);
-            var window = (NativeWindow)hotKeys[name].GetType().GetField("m_oWndEvent", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(hotKeys[name]);
+            var window = (NativeWindow)HotKeyField(manager, name, "m_oWndEvent");
             var winForms = typeof(Form).Assembly;
             winForms.GetType("System.Windows.Forms.XplatUI").GetMethods(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)
                 .Single(m => m.Name == "PostMessage" && m.GetParameters().Length == 4).Invoke(null, new object[] { window.Handle, Enum.ToObject(winForms.GetType("System.Windows.Forms.Msg"), 0x0312), (IntPtr)id, IntPtr.Zero });
             Application.DoEvents();
         }
+
+        private static short TwinId(HotKeyManager manager, string name) => (short)HotKeyField(manager, name, "m_hotkeyIDNumPad");
 
         [Fact]
         public void SystemWideHotKeyRunsOnWmHotKey()
@@ -133,6 +141,9 @@ namespace Tests
                 PostHotKey(manager, "301", 0);
                 PostHotKey(manager, "302", 1);
                 Assert.Equal(new[] { "pressed 301", "action", "pressed 302", "press 302" }, runs);
+                // D5 also holds its numpad twin (id + 1); Insert has none.
+                Assert.Equal(1, TwinId(manager, "301"));
+                Assert.Equal(0, TwinId(manager, "302"));
 
                 Assert.True(manager.DeactivateHotKey("301"));
                 PostHotKey(manager, "301", 0);
