@@ -17,11 +17,15 @@ namespace Attendant.Utilities
         /// </summary>
         public Image ConvertToImage(Icon source, int width, int height)
         {
-            var icon = new Icon(source, width, height);
+            using (var icon = new Icon(source, width, height))
+            {
+                var bitmap = icon.ToBitmap();
 
-            var bitmap = icon.ToBitmap();
-
-            return _imageEditor.Resize(bitmap,new Rectangle(0,0, width,height));
+                var result = _imageEditor.Resize(bitmap,new Rectangle(0,0, width,height));
+                if (!ReferenceEquals(result, bitmap))
+                    bitmap.Dispose();
+                return result;
+            }
         }
     }
 }
