@@ -88,9 +88,9 @@ namespace Attendant.Utilities
         /// </summary>
         public Image Recolor(Image picture, Color oldColor, Color newColor)
         {
-            var remapped = new ImageAttributes();
             var colorMap = new ColorMap[1];
 
+            using (var remapped = new ImageAttributes())
             using (var graphics = Graphics.FromImage(picture))
             {
                 // A copy is drawn from because the source cannot be read while it is being drawn
@@ -126,7 +126,9 @@ namespace Attendant.Utilities
                 new Point( startDraw.X, startDraw.Y)
             };
 
-            graphics.FillPolygon(new SolidBrush(color), trianglePoints);
+            using (var brush = new SolidBrush(color))
+                graphics.FillPolygon(brush, trianglePoints);
+            graphics.Dispose();
             return image;
         }
 
