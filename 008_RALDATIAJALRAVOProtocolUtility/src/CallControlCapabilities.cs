@@ -154,7 +154,7 @@ namespace RALDATIA.JALRAVO.ProtocolUtility
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return typeof(CallControlCapabilities).GetHashCode();
         }
     }
 }
