@@ -114,6 +114,7 @@ namespace RALDATIA.JALRAVO.ProtocolUtility
 				if (CanMakeCall(key)) s.Append("MAKECALL,");
 				if (CanAnswer(key)) s.Append("ANSWER,");
 				if (CanHangup(key)) s.Append("HANGUP,");
+				if (CanHold(key)) s.Append("HOLD,");
 				if (CanRetrieve(key)) s.Append("RETRIEVE,");
 				if (CanBlindTransfer(key)) s.Append("BLINDTRANS,");
 				if (CanMakeConsultationCall(key)) s.Append("MAKECONSULT,");
@@ -158,6 +159,8 @@ namespace RALDATIA.JALRAVO.ProtocolUtility
 
 				foreach (var key in available_commands_per_call_status.Keys)
 				{
+					if (available_commands_per_call_status[key] == null || available_commands_per_call_status[key].Count == 0)
+						continue;
 					if (!available_commands_per_call_status[key].OrderBy(c => c.ToString()).SequenceEqual(other.available_commands_per_call_status[key].OrderBy(c => c.ToString())))
 						return false;
 				}
@@ -172,7 +175,7 @@ namespace RALDATIA.JALRAVO.ProtocolUtility
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return typeof(JalravoCallControlMatrix).GetHashCode();
 		}
 
 		public bool CanTransferToVoiceMail(JalravoCallStatus call_status) { return CanBlindTransfer(call_status); }
