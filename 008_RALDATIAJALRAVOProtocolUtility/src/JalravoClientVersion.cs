@@ -138,9 +138,14 @@ namespace RALDATIA.JALRAVO.ProtocolUtility
 		{
 			JalravoClientVersion clientVer = obj as JalravoClientVersion;
 
+			if (obj == null)
+			{
+				return 1;
+			}
+
 			if (clientVer == null)
 			{
-				return -100;
+				throw new ArgumentException("Object is not a JalravoClientVersion.", "obj");
 			}
 
 			if (Year < clientVer.Year)
