@@ -14,8 +14,10 @@ namespace RALDATIA.JALRAVO.ProtocolUtility
         {
             try
             {
+                JalravoUserSpeedDialList parsedList = new JalravoUserSpeedDialList();
+                parsedList.AddRange(JsonConvert.DeserializeObject<JalravoUserSpeedDialList>(userSpeedDialList));
                 Clear();
-                AddRange(JsonConvert.DeserializeObject<JalravoUserSpeedDialList>(userSpeedDialList));
+                AddRange(parsedList);
                 return true;
             }
             catch { }
