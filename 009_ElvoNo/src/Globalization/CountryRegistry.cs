@@ -45,8 +45,10 @@ namespace ElvoNo.Globalization
         {
             var countriesSerializer = new XmlSerializer(typeof(SerializableCountryCollection));
 
-            Stream countriesStream = Assembly.GetExecutingAssembly().GetManifestResourceStream(COUNTRIES_RESOURCE);
-            return ((SerializableCountryCollection)countriesSerializer.Deserialize(countriesStream)).Countries;
+            using (Stream countriesStream = Assembly.GetExecutingAssembly().GetManifestResourceStream(COUNTRIES_RESOURCE))
+            {
+                return ((SerializableCountryCollection)countriesSerializer.Deserialize(countriesStream)).Countries;
+            }
         }
     }
 }
