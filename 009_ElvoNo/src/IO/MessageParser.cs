@@ -145,20 +145,20 @@ namespace ElvoNo.IO
                 return true;
             }
 
-            if (buffer[1] == separator[0])
+            while (buffer[1] == separator[0])
             {
                 outputStream.Write(buffer, 0, 1);
                 actualLen++;
 
-                WaitForAllRequestedData(inputStream, buffer, 1);
+                buffer[0] = buffer[1];
+                var next = new byte[1];
+                WaitForAllRequestedData(inputStream, next, 1);
+                buffer[1] = next[0];
 
-                if (buffer[0] == separator[1])
+                if (buffer[1] == separator[1])
                 {
                     return true;
                 }
-
-                outputStream.Write(buffer, 0, 1);
-                actualLen++;
             }
 
             return false;
