@@ -39,28 +39,37 @@ namespace ElvoNo
 			var outputBuffer = new StringBuilder();
 			var errorBuffer = new StringBuilder();
 
-			process.OutputDataReceived += CollectOutputData(outputWaitHandle, outputBuffer);
-			process.ErrorDataReceived += CollectErrorData(errorWaitHandle, errorBuffer);
-
-			Start(process, configuration.Priority);
-
-			WaitForExit(process, configuration.Timeout);
-
-			outputWaitHandle.WaitOne();
-			errorWaitHandle.WaitOne();
-
-			_logger.Debug(logBuilder =>
+			try
 			{
-				logBuilder.Header("Process finished")
-					.KeyValue("File name", configuration.ExecutableName)
-					.Collection("Arguments", configuration.Arguments)
-					.KeyValue("Working directory", process.StartInfo.WorkingDirectory)
-					.KeyValue("Exit code", process.ExitCode)
-					.KeyValue("Output buffer", outputBuffer.ToString())
-					.KeyValue("Error buffer", errorBuffer.ToString());
-			});
+				process.OutputDataReceived += CollectOutputData(outputWaitHandle, outputBuffer);
+				process.ErrorDataReceived += CollectErrorData(errorWaitHandle, errorBuffer);
 
-			return new ProcessRunResult(process.ExitCode, outputBuffer.ToString(), errorBuffer.ToString());
+				Start(process, configuration.Priority);
+
+				WaitForExit(process, configuration.Timeout);
+
+				outputWaitHandle.WaitOne();
+				errorWaitHandle.WaitOne();
+				outputWaitHandle.Dispose();
+				errorWaitHandle.Dispose();
+
+				_logger.Debug(logBuilder =>
+				{
+					logBuilder.Header("Process finished")
+						.KeyValue("File name", configuration.ExecutableName)
+						.Collection("Arguments", configuration.Arguments)
+						.KeyValue("Working directory", process.StartInfo.WorkingDirectory)
+						.KeyValue("Exit code", process.ExitCode)
+						.KeyValue("Output buffer", outputBuffer.ToString())
+						.KeyValue("Error buffer", errorBuffer.ToString());
+				});
+
+				return new ProcessRunResult(process.ExitCode, outputBuffer.ToString(), errorBuffer.ToString());
+			}
+			finally
+			{
+				process.Dispose();
+			}
 		}
 
 		private void Start(Process process, ProcessPriorityClass priority)
