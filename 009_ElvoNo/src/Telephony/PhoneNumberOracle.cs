@@ -94,9 +94,10 @@ namespace ElvoNo.Telephony
 		{
 			var xmlSerializer = new XmlSerializer(typeof (CountriesMetadataCollection));
 
-			var dataStream = Assembly.GetExecutingAssembly().GetManifestResourceStream(COUNTRIES_METADATA_XML_RESOURCE);
-
-			return (CountriesMetadataCollection) xmlSerializer.Deserialize(dataStream);
+			using (var dataStream = Assembly.GetExecutingAssembly().GetManifestResourceStream(COUNTRIES_METADATA_XML_RESOURCE))
+			{
+				return (CountriesMetadataCollection) xmlSerializer.Deserialize(dataStream);
+			}
 		}
 
 		private static string CleanupCountryCode(string countryCode)
