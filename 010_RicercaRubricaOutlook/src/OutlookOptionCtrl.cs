@@ -116,7 +116,9 @@ namespace RicercaRubricaOutlook
             }
 
             m_bEnableOutlook = m_oIni.ReadBoolValueFromIni(sSECTION_GENERALE_OUTLOOK, sENTRY_OUTLOOK_ENABLE, sTRUE_VALUE);
+            m_chkAbilitaRicercaOutlook.CheckedChanged -= new System.EventHandler(this.m_chkAbilitaRicercaOutlook_CheckedChanged);
             m_chkAbilitaRicercaOutlook.Checked = m_bEnableOutlook;
+            m_chkAbilitaRicercaOutlook.CheckedChanged += new System.EventHandler(this.m_chkAbilitaRicercaOutlook_CheckedChanged);
         }
         
 		
