@@ -98,6 +98,7 @@ namespace SerializerOutlookContacts
 					if (oMapi.Login(m_sLogPath)==true)
 					{
 						m_oLog.Log(LogType.Log, "Main", "Eseguita la oMapi.Login");
+						bool bContattiCaricati = false;
 						
 						if (oMapi.OpenMessageStore() == true)
 						{
@@ -125,6 +126,7 @@ namespace SerializerOutlookContacts
                         
 								LoadOutlookContacts(oMapi);
                                 m_oLog.Log(LogType.Log, "Main", "I dati sono stati caricati da Outlook");
+                                bContattiCaricati = true;
 							
 								if (m_oObjContactCollection!=null)
 									m_oLog.Log(LogType.Log, "Main", "Sono stati caricati contatti: " + m_oObjContactCollection.Count.ToString());
@@ -135,7 +137,7 @@ namespace SerializerOutlookContacts
 						else
 							m_oLog.Log(LogType.Error, "Main", "La funzione oMapi.OpenMessageStore() è fallita");
 						
-						if (MeltaniaSerializeObject.CryptSerializeObject(m_oObjContactCollection, 
+						if (bContattiCaricati && MeltaniaSerializeObject.CryptSerializeObject(m_oObjContactCollection, 
 									m_sDataPath + "\\" + sDATA_FILE_OUTLOOK, sKEY_SERIALIZE, sKEY_IV_SERIALIZE) == false)
 								m_oLog.Log(LogType.Error, "Main", "Fallita la funzione si Serialize nel path: " + m_sDataPath);
 
