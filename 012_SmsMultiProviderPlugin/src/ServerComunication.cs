@@ -16,6 +16,7 @@ namespace SmsMultiProviderPlugin
             try
             {
                 WebClient client = new NoPersistentWebClient();
+                client.Encoding = Encoding.UTF8;
                 return client.DownloadString(sRequest);
             }
             catch (WebException e)
@@ -35,7 +36,7 @@ namespace SmsMultiProviderPlugin
             try
             {
                 byte[] data = client.UploadValues(sUrl, "POST", nvc);
-                return Encoding.ASCII.GetString(data);
+                return Encoding.UTF8.GetString(data);
             }
             catch(Exception e)
             {
