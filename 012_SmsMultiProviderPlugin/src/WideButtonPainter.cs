@@ -67,6 +67,7 @@ namespace SmsMultiProviderPlugin
                             skinSolidBrush,
                             new Rectangle(leftRect.Width / 2, 0, e.Bounds.Width - e.Bounds.Height, length)
                         );
+                    skinSolidBrush.Dispose();
                     grp.Save();
                 }
 
