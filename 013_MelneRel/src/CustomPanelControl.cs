@@ -135,6 +135,7 @@ namespace MelneRel
             }
 
             e.Graphics.DrawLine(nPen, nXIc, nXIn + nXIpH, nXIc, nXIn); //Left line
+            nPen.Dispose();
 
             base.OnPaint(e);
         }
@@ -144,6 +145,7 @@ namespace MelneRel
             Rectangle nSRect = new Rectangle(0, 0, this.Width, this.Height);
             GraphicsPath nIncPath = GetRoundRectPath(nSRect, 8f);
             this.Region = new Region(nIncPath);
+            nIncPath.Dispose();
 
             this.Refresh();
 
