@@ -54,6 +54,7 @@ namespace CyviTix
         private const Int32 iOFFSET_DESTRO = 30;
         private const Int32 iSPAZIO_MINIMO = 25;
         private ToolTip moToolTipWnd = new ToolTip();
+        private Image m_oFullBackImage;
         #endregion
         #region Designer Attributes
         private System.ComponentModel.IContainer components;
@@ -179,7 +180,7 @@ namespace CyviTix
             {
                 m_oPicTabHeader.Visible = false;
             }
-            if (m_oPicTabHeader.BackgroundImage != null)
+            if (m_oPicTabHeader.BackgroundImage != null && this.BackgroundImage != null)
             {
                 m_oTabPicHeaderPosition = new System.Drawing.Point((this.BackgroundImage.Width - m_oPicTabHeader.BackgroundImage.Width) / 2, m_oTabPicHeaderPosition.Y);
             }
@@ -343,6 +344,9 @@ namespace CyviTix
             oGraphics.DrawImage(oReversedImage, (iMaxDimension - oHalfBackGroundImage.Size.Width), 0, oHalfBackGroundImage.Size.Width, oHalfBackGroundImage.Size.Height);
 
             oHalfBackGroundImage = GetRotateBackGroundImage(oHalfBackGroundImage);
+            oGraphics.Dispose();
+            if (m_oFullBackImage != null) m_oFullBackImage.Dispose();
+            m_oFullBackImage = oBackImage;
             return oBackImage;
         }
 
@@ -406,12 +410,13 @@ namespace CyviTix
                 int iRiferimentoImgX = oPoint.X - oPointPos.X;
                 int iRiferimentoImgY = oPoint.Y - oPointPos.Y;
 
-                Bitmap oBackImage = new Bitmap(oResultImage);
-
-                // Pixel completamente trasparente: il punto non è sull'immagine
-                if (oBackImage.GetPixel(iRiferimentoImgX, iRiferimentoImgY) == Color.FromArgb(0, 0, 0, 0))
-                    return false;
-                return true;
+                using (Bitmap oBackImage = new Bitmap(oResultImage))
+                {
+                    // Pixel completamente trasparente: il punto non è sull'immagine
+                    if (oBackImage.GetPixel(iRiferimentoImgX, iRiferimentoImgY) == Color.FromArgb(0, 0, 0, 0))
+                        return false;
+                    return true;
+                }
             }
 
             return false;
@@ -584,7 +589,7 @@ namespace CyviTix
         {
             Point oPoint = this.PointToClient(new Point(MousePosition.X, MousePosition.Y));
 
-            if ((!IsPointOnButtonImage(this.BackgroundImage, oPoint, m_oTabHeaderPosition) && !IsPointOnButtonImage(m_oPicTabHeader.BackgroundImage, oPoint, m_oTabPicHeaderPosition)) || oPoint.X > (m_lblHeaderText.Location.X + m_lblHeaderText.Height))
+            if ((!IsPointOnButtonImage(this.BackgroundImage, oPoint, m_oTabHeaderPosition) && !IsPointOnButtonImage(m_oPicTabHeader.BackgroundImage, oPoint, m_oTabPicHeaderPosition)) || oPoint.X > (m_lblHeaderText.Location.X + m_lblHeaderText.Width))
             {
                 if (m_bStatoPremuto)
                 {
@@ -684,20 +689,23 @@ namespace CyviTix
         {
             if (this.Focused)
             {
-                if (m_bStatoPremuto)
+                if (m.Msg != 0x000F && m.Msg != 0x0014) // WM_PAINT = 0x000F, WM_ERASEBKGND = 0x0014
                 {
-                    this.BackgroundImage = CreateFullBackGroundImage(m_oBackGroundImagePressFocus);
-                    if (m_oFocusPictureTab != null)
+                    if (m_bStatoPremuto)
                     {
-                        m_oPicTabHeader.BackgroundImage = m_oFocusPictureTab;
+                        this.BackgroundImage = CreateFullBackGroundImage(m_oBackGroundImagePressFocus);
+                        if (m_oFocusPictureTab != null)
+                        {
+                            m_oPicTabHeader.BackgroundImage = m_oFocusPictureTab;
+                        }
                     }
-                }
-                else
-                {
-                    this.BackgroundImage = CreateFullBackGroundImage(m_oBackGroundImageFocus);
-                    if (m_oFocusPictureTab != null)
+                    else
                     {
-                        m_oPicTabHeader.BackgroundImage = m_oFocusPictureTab;
+                        this.BackgroundImage = CreateFullBackGroundImage(m_oBackGroundImageFocus);
+                        if (m_oFocusPictureTab != null)
+                        {
+                            m_oPicTabHeader.BackgroundImage = m_oFocusPictureTab;
+                        }
                     }
                 }
 
