@@ -607,6 +607,8 @@ namespace MelneRel
                 return;
             if (_HotKeysSuspended)
                 return;
+            if (!((HotKeyObject)sender).EnableHotKey)
+                return;
 
             try {
                 var clickedHotkey = (HotKeyObject)sender;
@@ -695,7 +697,7 @@ namespace MelneRel
 
             if (IsHotKeyPresent(args.Control, args.Shift, args.Alt, oKey, ref sKeyName, ref bIsEnabled, ref oDelegateMessage)) {
                 _logger.DebugFormat("Ctrl:{0}, Shift:{1}, Alt:{2}, Key:{3}", args.Control, args.Shift, args.Alt, oKey.ToString());
-                if (bIsEnabled == true) {
+                if (bIsEnabled == true && !_HotKeysSuspended) {
                     try {
                         var hotkeyId = int.Parse(sKeyName);
                         if (!_hotkeyPressTimeout.CanExecuteHotkey(hotkeyId))
