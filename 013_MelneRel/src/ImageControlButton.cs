@@ -399,7 +399,7 @@ namespace MelneRel
 					{
 						if (ImageControlButtonDown!=null)
 						{			
-							ImageControlButtonDown(moImage.Handle);
+							ImageControlButtonDown(moImage);
 						}
 					}
 				}
