@@ -597,7 +597,7 @@ namespace MelneRel
                     }
                     foreach (char oChar in _sStr)
                     {
-                        if (AcceptableCharSet.Contains(oChar.ToString()) || AcceptableCharSet.Length == 0)
+                        if (AcceptableCharSet.Contains(oChar.ToString().ToLower()) || AcceptableCharSet.Length == 0)
                             _sTempStr += oChar;
                     }
                     this.SelectedText = _sTempStr;
@@ -636,6 +636,12 @@ namespace MelneRel
             if( disposing && (components != null) )
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                _SelectTextOnTabFocusTimer.Dispose();
+                if (m_oStripCopyCutPaste != null)
+                    m_oStripCopyCutPaste.Dispose();
             }
             base.Dispose( disposing );
         }
