@@ -28,8 +28,10 @@ namespace MelneRel
 
         private void MeltaniaPanelControl_Resize(object sender, System.EventArgs e)
         {
-            GraphicsPath rgnOutter = GetRoundRectPath(new Rectangle(0, 0, this.Width, this.Height), 8);
-            this.Region = new Region(rgnOutter);
+            using (GraphicsPath rgnOutter = GetRoundRectPath(new Rectangle(0, 0, this.Width, this.Height), 8))
+            {
+                this.Region = new Region(rgnOutter);
+            }
         }
 
         public static GraphicsPath GetRoundRectPath(RectangleF rect, float radius)
@@ -45,7 +47,8 @@ namespace MelneRel
             gp.AddArc(X + width - (radius * 2), Y + height - (radius * 2), radius * 2, radius * 2, 0, 90);
             gp.AddLine(X + width - (radius * 2), Y + height, X + radius, Y + height);
             gp.AddArc(X, Y + height - (radius * 2), radius * 2, radius * 2, 90, 90);
-            gp.AddLine(X, Y + height, X, Y);
+            gp.AddLine(X, Y + height - radius, X, Y + radius);
+            gp.AddArc(X, Y, radius * 2, radius * 2, 180, 90);
             gp.CloseFigure();
             return gp;
         }
