@@ -115,7 +115,7 @@ namespace MelneRel
             }
 
             // allow the paste
-            this.Paste(DataFormats.GetFormat(DataFormats.Text));
+            this.Paste(DataFormats.GetFormat(m_ClipboardDataFormats.ToString()));
 
         }
 
@@ -136,6 +136,8 @@ namespace MelneRel
                 miAlpha = value;
                 if (miAlpha == 255)
                     base.CreateParams.ExStyle = 0x202;
+                if (IsHandleCreated)
+                    RecreateHandle();
             }
         }
 
@@ -148,6 +150,8 @@ namespace MelneRel
             set
             {
                 this.passwordChar = value;
+                if (IsHandleCreated)
+                    RecreateHandle();
             }
         }
 
@@ -174,7 +178,7 @@ namespace MelneRel
         /// </summary>
         protected void Ridisegna()
         {
-            if (miAlpha == 255)
+            if (miAlpha == 255 || this.Parent == null)
                 return;
             Rectangle rc = this.Parent.RectangleToClient(this.RectangleToScreen(this.ClientRectangle));
             Parent.Invalidate(rc, false);
