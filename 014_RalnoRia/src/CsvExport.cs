@@ -72,7 +72,7 @@ namespace RalnoRia
             {
                 DateTime orario = (DateTime)o;
 
-                if (orario.Year < 1950) //zenvilix use 1899-12-30 to represent time
+                if (orario.Year < 1900) //zenvilix use 1899-12-30 to represent time
                 {
                     TimeSpan ts = orario - new DateTime(1899, 12, 30);
                     strOut = string.Format("{0}:{1}:{2}", (ts.Days * 24 + ts.Hours), ts.Minutes, ts.Seconds);
