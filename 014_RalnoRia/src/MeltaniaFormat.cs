@@ -205,6 +205,10 @@ namespace RalnoRia
             }
             finally
             {
+                if (tempWindowsIdentity != null)
+                {
+                    tempWindowsIdentity.Dispose();
+                }
                 if (token != IntPtr.Zero)
                 {
                     CloseHandle(token);
@@ -221,6 +225,8 @@ namespace RalnoRia
             if (impersonationContext != null)
             {
                 impersonationContext.Undo();
+                impersonationContext.Dispose();
+                impersonationContext = null;
             }
         }
     }
