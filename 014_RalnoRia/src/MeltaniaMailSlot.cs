@@ -112,7 +112,7 @@ namespace RalnoRia
                     return false;
                 }
             }
-            return m_oReadHandle != IntPtr.Zero;
+            return m_oReadHandle != IntPtr.Zero && m_oReadHandle != new IntPtr(-1);
         }
 
         public bool CreateMailSlotWriteChannel(string sScope)
@@ -140,7 +140,7 @@ namespace RalnoRia
                     return false;
                 }
             }
-            return m_oWriteHandle != IntPtr.Zero;
+            return m_oWriteHandle != IntPtr.Zero && m_oWriteHandle != new IntPtr(-1);
         }
 
         #endregion
@@ -151,7 +151,9 @@ namespace RalnoRia
 
         public bool CloseConnection()
         {
-            return CloseHandle(m_oReadHandle) != 0 && CloseHandle(m_oWriteHandle) != 0;
+            bool bRead = m_oReadHandle == IntPtr.Zero || CloseHandle(m_oReadHandle) != 0;
+            bool bWrite = m_oWriteHandle == IntPtr.Zero || CloseHandle(m_oWriteHandle) != 0;
+            return bRead && bWrite;
         }
 
         public bool WriteTextToSlot(string sData)
@@ -179,8 +181,8 @@ namespace RalnoRia
                 }
 
                 // Copiamos el resto del mensaje recursivo
-                if (bBuffer)
-                    WriteTextToSlot(sTemp);
+                if (bBuffer && !WriteTextToSlot(sTemp))
+                    return false;
 
             }
             catch (Exception e)
