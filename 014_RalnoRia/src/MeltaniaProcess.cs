@@ -256,6 +256,7 @@ namespace RalnoRia.MeltaniaProcess
 				
 				oExternal.StartInfo.Arguments = sArgument;
 				bResult = oExternal.Start();
+				oExternal.Dispose();
 
 				return bResult;
 			}
@@ -396,6 +397,7 @@ namespace RalnoRia.MeltaniaProcess
 				{
 					oExternal.Refresh();
 				}
+				oExternal.Dispose();
 
 				return bResult;
 			}
@@ -474,6 +476,7 @@ namespace RalnoRia.MeltaniaProcess
 				// utilizzare in un ulteriore chiamata.
 				//
 				bResult = oExternal.WaitForExit(iMaxMilliSecondToWaith);
+				oExternal.Dispose();
 
 				return bResult;
 			}
