@@ -217,14 +217,18 @@ namespace RalnoRia.MeltaniaProcessControl
             {
                 using (Impersonator objImpersonator = new Impersonator(m_UserName, m_Domain, m_Password))
                 {
-                    System.ServiceProcess.ServiceController objSC = new System.ServiceProcess.ServiceController();
-                    objSC.MachineName = ".";
-                    objSC.ServiceName = "Blue's Service Host";
+                    using (System.ServiceProcess.ServiceController objSC = new System.ServiceProcess.ServiceController())
+                    {
+                        objSC.MachineName = ".";
+                        objSC.ServiceName = "Blue's Service Host";
 
-                    string x = objSC.Status.ToString();
+                        string x = objSC.Status.ToString();
+                        if (objSC.Status == ServiceControllerStatus.StopPending)
+                            objSC.WaitForStatus(ServiceControllerStatus.Stopped);
 
-                    objSC.Start();
-                    return string.Empty;
+                        objSC.Start();
+                        return string.Empty;
+                    }
                 }
             }
             catch (Exception exc)
@@ -246,17 +250,19 @@ namespace RalnoRia.MeltaniaProcessControl
             {
                 using (Impersonator objImpersonator = new Impersonator(m_UserName, m_Domain, m_Password))
                 {
-                    System.ServiceProcess.ServiceController objSC = new System.ServiceProcess.ServiceController();
-                    objSC.MachineName = ".";
-                    objSC.ServiceName = "Blue's Service Host";
-
-                    if (objSC.CanStop)
+                    using (System.ServiceProcess.ServiceController objSC = new System.ServiceProcess.ServiceController())
                     {
-                        string x = objSC.Status.ToString();
-                        objSC.Stop();
+                        objSC.MachineName = ".";
+                        objSC.ServiceName = "Blue's Service Host";
+
+                        if (objSC.CanStop)
+                        {
+                            string x = objSC.Status.ToString();
+                            objSC.Stop();
+                        }
+
+                        return string.Empty;
                     }
-                    
-                    return string.Empty;
                 }
             }
             catch (Exception exc)
@@ -282,13 +288,15 @@ namespace RalnoRia.MeltaniaProcessControl
             {
                 using (Impersonator objImpersonator = new Impersonator(UserName, Domain, Password))
                 {
-                    System.ServiceProcess.ServiceController objSC = new System.ServiceProcess.ServiceController();
-                    objSC.MachineName = ".";
-                    objSC.ServiceName = "Blue's Service Host";
-
-                    if (objSC.CanStop)
+                    using (System.ServiceProcess.ServiceController objSC = new System.ServiceProcess.ServiceController())
                     {
-                        string x = objSC.Status.ToString();
+                        objSC.MachineName = ".";
+                        objSC.ServiceName = "Blue's Service Host";
+
+                        if (objSC.CanStop)
+                        {
+                            string x = objSC.Status.ToString();
+                        }
                     }
 
                     sOutMessage = string.Empty;
