@@ -1,6 +1,7 @@
 using System.IO;
 using System.Reflection;
 using System.Drawing;
+using System.Runtime.InteropServices;
 
 namespace RalnoRia
 {
@@ -41,6 +42,9 @@ namespace RalnoRia
 		private string  m_sImageNameSpace="";
 		// Directory che contiene le immagini
 		private string	m_sPathImagesFolder="";
+
+		[DllImport("user32.dll")]
+		private static extern bool DestroyIcon(System.IntPtr hIcon);
         
 
 		/// <summary>
@@ -319,7 +323,7 @@ namespace RalnoRia
 			
 			try
 			{
-				if (m_sPathImagesFolder.Length==0)
+				if (m_sPathImagesFolder.Length==0 || !File.Exists(m_sPathImagesFolder + "\\" + sIconID + sFILE_EXTENSION_ICO))
 				{
 					Stream oStr = m_oRisorseGrafiche.GetManifestResourceStream(m_sImageNameSpace + "." + sIconID + sFILE_EXTENSION_ICO);				
 					StreamReader sr = new StreamReader(oStr);
@@ -355,7 +359,13 @@ namespace RalnoRia
 			
 			try
 			{
-				oImgReturn = System.Drawing.Icon.FromHandle(oBitmapToConvert.GetHicon());
+				System.IntPtr hIcon = oBitmapToConvert.GetHicon();
+				using (Icon oTmpIcon = System.Drawing.Icon.FromHandle(hIcon))
+				{
+					oImgReturn = (Icon)oTmpIcon.Clone();
+				}
+				try { DestroyIcon(hIcon); }
+				catch (System.TypeLoadException) { } // Mono has no user32 DestroyIcon
 				return oImgReturn; 
 			}
 			catch (System.Exception oError)
