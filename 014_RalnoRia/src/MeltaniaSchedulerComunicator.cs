@@ -128,6 +128,7 @@ namespace RalnoRia
             catch (Exception e)
             {
                 errMessage = e.Message;
+                tcpCli.Close();
                 return false;
             }
         }
@@ -206,8 +207,7 @@ namespace RalnoRia
             {
                 errMessage = e.Message;
                 if (tcpCli != null)
-                    if (tcpCli.Connected)
-                        tcpCli.Close();
+                    tcpCli.Close();
 
                 return false;
             }
