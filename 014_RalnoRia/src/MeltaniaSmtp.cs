@@ -100,8 +100,8 @@ namespace RalnoRia
             //to
             foreach (string sMail in SplitMailReceiver(sTo))
             {
-                sMail.Trim();
-                MyMessage.To.Add(sMail);
+                if (sMail.Trim().Length > 0)
+                    MyMessage.To.Add(sMail.Trim());
             }
             //attachment
             if (!string.IsNullOrEmpty(sFileAttachment))
@@ -136,6 +136,11 @@ namespace RalnoRia
                 DeletePtr(ref MyMessage, ref attFile);
                 return false;
             }
+            finally
+            {
+                DeletePtr(ref MyMessage, ref attFile);
+                instSmpt.Dispose();
+            }
 
             return true;
         }
@@ -148,8 +153,10 @@ namespace RalnoRia
                 mailMessage.Attachments.Remove(attFile);
                 mailMessage.Attachments.Dispose();
                 attFile.Dispose();
+                attFile = null;
             }
             if (mailMessage != null) mailMessage.Dispose();
+            mailMessage = null;
         }
         #endregion
 
@@ -189,8 +196,7 @@ namespace RalnoRia
                 }
                 foreach (string sMail in SplitMailReceiver(value))
                 {
-                    sMail.Trim();
-                    if (sMail.IndexOf('@') < 0)
+                    if (sMail.Trim().Length > 0 && sMail.IndexOf('@') < 0)
                     {
                         Error = enErrorMeltaniaSmtp.ERROR_RECEIVERS_NOTACCEPTED;
                         throw new MeltaniaSmtpException("Receiver havn't the @ check the value '" + sMail + "'", Error);
