@@ -92,7 +92,7 @@ namespace RalnoRia
 				sCorrente = coppiaEsse.Replace("\r","").Replace("\n","");
 
                 // ciascun è diviso con il separatore '=
-                string[] commandCoppia = sCorrente.Split('=');
+                string[] commandCoppia = sCorrente.Split(new char[] { '=' }, 2);
 
                 // se il comando è rispettosa di tale coppia (tipo = valore)
                 if (commandCoppia.Length == 2)
