@@ -13,7 +13,7 @@ namespace RalnoRia
     {
         public delegate void WriteMessage(String sMessage);
         const Int32 iMinerUdpPort = 31000;
-        static Socket slistener = null;
+        Socket slistener = null;
         private IPEndPoint groupEP;
         Int32 _iListenPort = 31000;
         Boolean hasErrors = false;
@@ -77,8 +77,10 @@ namespace RalnoRia
                     if (slistener.Available == 0)
                         return "";
                 }
-                catch
+                catch (Exception ex)
                 {
+                    hasErrors = true;
+                    lastErrorMessage = ex.Message;
                     return "";
                 }
 
