@@ -111,6 +111,7 @@ namespace Tests
             Assert.True(primary.CanAnswer(JalravoCallStatus.CONNECTED));
             Assert.False(primary.CanHold(JalravoCallStatus.CONNECTED));
             Assert.True(primary.CanAnswer(JalravoCallStatus.INCOMING_RINGING));
+            Assert.Single(new HashSet<CallControlCapabilities> { new CallControlCapabilities(), new CallControlCapabilities() });
         }
 
         [Fact]
@@ -136,6 +137,8 @@ namespace Tests
             var bad = new JalravoUserSpeedDialList();
             Assert.False(bad.Deserialize("{not json"));
             Assert.Empty(bad);
+            Assert.False(now.Deserialize("null"));
+            Assert.Equal(2, now.Count);
         }
 
         [Fact]

@@ -114,6 +114,16 @@ namespace Tests
         }
 
         [Fact]
+        public void AStoreWithoutAContactsFolderKeepsTheLastCache()
+        {
+            Run(s_sSample, Ini("1"), m_sDir, m_sDir);
+            string sStore = Path.Combine(m_sDir, "archive.txt");
+            File.WriteAllText(sStore, "Archivio;Anna;;;;E1;101\r\n");
+            Run(sStore, Ini("1"), m_sDir, m_sDir);
+            Assert.Equal(11, ReadCache(m_sDir).Count);
+        }
+
+        [Fact]
         public void PastLevelTwentyTheRecursionLogsAndGoesOnSoEveryFolderIsExported()
         {
             string sStore = Path.Combine(m_sDir, "many.txt");

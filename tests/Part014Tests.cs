@@ -72,10 +72,11 @@ namespace Tests
             table.Columns.Add("Durata", typeof(DateTime));
             table.Rows.Add("=SUM(A1)", new DateTime(1899, 12, 30).AddHours(26).AddMinutes(5));
             table.Rows.Add("dice \"ciao\"", DBNull.Value);
+            table.Rows.Add("nato", new DateTime(1940, 5, 2));
             var set = new DataSet();
             set.Tables.Add(table);
             new CsvExport().ExportToCsv(set, Temp("out.csv"));
-            Assert.Equal(new[] { "\"Nota\";\"Durata\"", "\"\t=SUM(A1)\";\"26:5:0\"", "\"dice \"\"ciao\"\"\";" }, File.ReadAllLines(Temp("out.csv")));
+            Assert.Equal(new[] { "\"Nota\";\"Durata\"", "\"\t=SUM(A1)\";\"26:5:0\"", "\"dice \"\"ciao\"\"\";", "\"nato\";\"" + new DateTime(1940, 5, 2).ToShortDateString() + "\"" }, File.ReadAllLines(Temp("out.csv")));
         }
 
         [Fact]
@@ -85,7 +86,7 @@ namespace Tests
             using (var server = new SmtpStandIn.SmtpServer(0, null, "utente", "pw"))
             {
                 var smtp = new meltaniaSmtp();
-                Assert.True(smtp.DirectSendMail("attendant@example.com", "Attendant", "a@example.com;b@example.com", "Prova", "<b>Ciao</b>",
+                Assert.True(smtp.DirectSendMail("attendant@example.com", "Attendant", "a@example.com; b@example.com;", "Prova", "<b>Ciao</b>",
                     "127.0.0.1", true, Temp("allegato.txt"), true, "utente", "pw", server.Port));
                 SmtpStandIn.ReceivedMail mail;
                 Assert.True(server.Received.TryTake(out mail, 5000));
@@ -146,6 +147,7 @@ namespace Tests
                 Assert.Equal(new DateTime(2000, 1, 1), new MinerMessage(Poll(miner)).DataOra);
                 Assert.True(miner.HasErrors);
                 Assert.Equal("db locked", miner.LastErrorMessage);
+                Assert.Equal("x=1", new MinerMessage("TYPE=IMPORT|STATUS=FAILED|ERRORMSG=x=1|TIME=").Message);
             }
             finally
             {
