@@ -176,8 +176,8 @@ namespace RalnoRia
                 if (sData.Length > 0)
                 {
                     byte[] bytes = Encoding.Default.GetBytes(sData);
-                    System.Threading.NativeOverlapped orino = new System.Threading.NativeOverlapped();
-                    WriteFile(m_oWriteHandle, bytes, (uint)bytes.Length, out dwWritten, ref orino);
+                    System.Threading.NativeOverlapped oOverlapped = new System.Threading.NativeOverlapped();
+                    WriteFile(m_oWriteHandle, bytes, (uint)bytes.Length, out dwWritten, ref oOverlapped);
                 }
 
                 // Copiamos el resto del mensaje recursivo

@@ -222,7 +222,7 @@ namespace RalnoRia.MeltaniaProcessControl
                         objSC.MachineName = ".";
                         objSC.ServiceName = "Blue's Service Host";
 
-                        string x = objSC.Status.ToString();
+                        string sStatus = objSC.Status.ToString();
                         if (objSC.Status == ServiceControllerStatus.StopPending)
                             objSC.WaitForStatus(ServiceControllerStatus.Stopped);
 
@@ -257,7 +257,7 @@ namespace RalnoRia.MeltaniaProcessControl
 
                         if (objSC.CanStop)
                         {
-                            string x = objSC.Status.ToString();
+                            string sStatus = objSC.Status.ToString();
                             objSC.Stop();
                         }
 
@@ -295,7 +295,7 @@ namespace RalnoRia.MeltaniaProcessControl
 
                         if (objSC.CanStop)
                         {
-                            string x = objSC.Status.ToString();
+                            string sStatus = objSC.Status.ToString();
                         }
                     }
 
