@@ -131,13 +131,11 @@ namespace RalnoRia
             {
                 Error = enErrorMeltaniaSmtp.ERROR_SEND;
                 m_sSendError = ex.Message;
-
-                //pulisci buffer allegato e buffer messaggio
-                DeletePtr(ref MyMessage, ref attFile);
                 return false;
             }
             finally
             {
+                //pulisci buffer allegato e buffer messaggio
                 DeletePtr(ref MyMessage, ref attFile);
                 instSmpt.Dispose();
             }
