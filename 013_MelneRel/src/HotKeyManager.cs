@@ -615,8 +615,7 @@ namespace MelneRel
                 var hotkeyId = int.Parse(clickedHotkey.HotKeyName);
                 if (!_hotkeyPressTimeout.CanExecuteHotkey(hotkeyId))
                     return;
-                if (clickedHotkey.EnableHotKey)
-                    NotifyHotKeyPressed(hotkeyId);
+                NotifyHotKeyPressed(hotkeyId);
             }
             catch {
             }
