@@ -950,6 +950,7 @@ namespace RalnoRia
                 cmd.CommandType = CommandType.Text;
 
                 OleDbDataReader dbReader = cmd.ExecuteReader();
+                dbReader.Close();
                 return true;
             }
             catch (System.Exception exc)
@@ -1029,6 +1030,7 @@ namespace RalnoRia
                 cmd.CommandType = CommandType.Text;
 
                 OleDbDataReader dbReader = cmd.ExecuteReader();
+                dbReader.Close();
                 return true;
             }
             catch (System.Exception exc)
@@ -1054,6 +1056,7 @@ namespace RalnoRia
                 cmd.CommandType = CommandType.Text;
 
                 OleDbDataReader dbReader = cmd.ExecuteReader();
+                dbReader.Close();
                 return true;
             }
             catch (System.Exception exc)
@@ -1138,6 +1141,7 @@ namespace RalnoRia
                 cmd.CommandType = CommandType.Text;
 
                 dbReader = cmd.ExecuteReader();
+                dbReader.Close();
 
                 return true;
             }
