@@ -216,7 +216,11 @@ namespace RalnoRia
             byte[] plainTextBytes = new byte[cipherTextBytes.Length];
 
             // Start decrypting.
-            int decryptedByteCount = cryptoStream.Read(plainTextBytes, 0, plainTextBytes.Length);
+            // A read may give fewer bytes than asked: read until the stream ends.
+            int decryptedByteCount = 0;
+            int iRead;
+            while ((iRead = cryptoStream.Read(plainTextBytes, decryptedByteCount, plainTextBytes.Length - decryptedByteCount)) > 0)
+                decryptedByteCount += iRead;
 
             // Close both streams.
             memoryStream.Close();
@@ -352,7 +356,11 @@ namespace RalnoRia
             byte[] plainTextBytes = new byte[cipherTextBytes.Length];
 
             // Start decrypting.
-            int decryptedByteCount = cryptoStream.Read(plainTextBytes, 0, plainTextBytes.Length);
+            // A read may give fewer bytes than asked: read until the stream ends.
+            int decryptedByteCount = 0;
+            int iRead;
+            while ((iRead = cryptoStream.Read(plainTextBytes, decryptedByteCount, plainTextBytes.Length - decryptedByteCount)) > 0)
+                decryptedByteCount += iRead;
 
             // Close both streams.
             memoryStream.Close();
