@@ -286,6 +286,7 @@ namespace Tests
                 try { MeltaniaAssociateFileExtension.Associate("/opt/attendant/Attendant.exe", id, "Attendant", "", "Apri", "open"); }
                 catch (DllNotFoundException) { }
                 Assert.True(MeltaniaAssociateFileExtension.IsAssociated(id));
+                Assert.Equal("\"/opt/attendant/Attendant.exe\" \"%1\"", Registry.ClassesRoot.OpenSubKey(id + @"File\shell\open\command").GetValue(""));
                 Assert.True(MeltaniaAssociateFileExtension.SetAssociateActionName(id, "Apri con Attendant", "open"));
                 Assert.Equal("Apri con Attendant", Registry.ClassesRoot.OpenSubKey(id + @"File\shell\open").GetValue(""));
                 Assert.False(MeltaniaAssociateFileExtension.SetAssociateActionName("nessuna" + id, "x", "open"));

@@ -43,7 +43,7 @@ namespace RalnoRia
             FileCommandSubKey.SetValue("", ActionName);
 
             RegistryKey ActionNameCommandSubKey = Registry.ClassesRoot.CreateSubKey(FileExt + "File" + "\\shell" + "\\" + FileCommand + "\\command");
-            ActionNameCommandSubKey.SetValue("", "\"" + ExePath + "\"");
+            ActionNameCommandSubKey.SetValue("", "\"" + ExePath + "\" \"%1\"");
             SHChangeNotify(HChangeNotifyEventID.SHCNE_ASSOCCHANGED, HChangeNotifyFlags.SHCNF_IDLIST, IntPtr.Zero, IntPtr.Zero);
 
         }
