@@ -60,6 +60,7 @@ namespace Tests
 
                 var wrong = Init(gateway, "DemoPost", "guess", out ini);
                 Assert.Equal(ErrorCode.ERROR_AUTHENTICATION, wrong.SendSmsMessage("", "393331234567", "x"));
+                Assert.False(wrong.SendSmsMessages("", new List<SmsMessage> { new SmsMessage { sPhoneMobileNumber = "391", sSmsMessage = "a" } }));
             }
         }
 

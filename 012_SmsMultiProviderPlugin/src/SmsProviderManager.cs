@@ -624,11 +624,13 @@ namespace SmsMultiProviderPlugin
 
         public bool SendSmsMessages(string sProviderID, List<SmsMessage> oMessages)
         {
+            bool bRet = true;
             foreach (SmsMessage oMessage in oMessages)
             {
-                SendSmsMessage(sProviderID, oMessage);
+                if (SendSmsMessage(sProviderID, oMessage) != ErrorCode.SEND_OK)
+                    bRet = false;
             }
-            return true;
+            return bRet;
         }
 
         public void SetProxyParameter(string sProviderID, bool bEnableServerProxym, string sProxy, string sPort, string sUser, string sPassword)
