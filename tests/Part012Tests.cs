@@ -122,6 +122,35 @@ namespace Tests
         }
 
         [Fact]
+        public void AProviderChosenWhileTheCreditIsReadGetsItsOwnCredit()
+        {
+            var xunitContext = SynchronizationContext.Current;
+            var silent = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            silent.Start();
+            using (var gateway = new Gateway("demo", "secret", 10).Start())
+            using (var form = new Form())
+            {
+                var sms = Init(gateway, "DemoGet", "secret", out string ini);
+                // DemoGet's credit request waits on a server that never answers, until it is stopped
+                new FileIniManagerFactory().GetFileIniManager(ini).WriteString("DemoGet", "GateWay", silent.LocalEndpoint.ToString());
+                Control option = sms.GetOptionControlForm(() => { }, LanguageOption.IDM_ITALIAN);
+                form.Controls.Add(option);
+                SynchronizationContext.SetSynchronizationContext(new SynchronizationContext());
+                form.Show();
+                ((ComboBox)option.Controls["cboProvider"]).SelectedIndex = 1;
+                silent.Stop();
+                Control label = option.Controls["lblCredito"];
+                for (int i = 0; i < 250 && !label.Text.EndsWith("10.00"); i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
+                Assert.Equal("Credito residuo: 10.00", label.Text);
+            }
+            SynchronizationContext.SetSynchronizationContext(xunitContext);
+        }
+
+        [Fact]
         public void LoadsTheCustomProvidersOverTheDefaultOnesAndRenamesAnOldActiveCode()
         {
             using (var gateway = new Gateway("demo", "secret", 10).Start())

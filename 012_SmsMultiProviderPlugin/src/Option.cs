@@ -88,6 +88,7 @@ namespace SmsMultiProviderPlugin
 
         //variabile interna del controllo
         private BackgroundWorker                    _CreditThread;
+        private CreditReqStruct?                    _PendingCreditReq;
 
 
         public Option()
@@ -250,6 +251,8 @@ namespace SmsMultiProviderPlugin
                  
                 if (!_CreditThread.IsBusy)
                     _CreditThread.RunWorkerAsync(oCreditStruct);
+                else
+                    _PendingCreditReq = oCreditStruct;
             }
         }
 
@@ -428,6 +431,15 @@ namespace SmsMultiProviderPlugin
         private void _CreditThread_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             CreditResStruct oResult = (CreditResStruct)e.Result;
+
+            //--- il provider è cambiato durante la verifica: si verifica quello selezionato ---
+            if (_PendingCreditReq != null)
+            {
+                CreditReqStruct oPending = _PendingCreditReq.Value;
+                _PendingCreditReq = null;
+                _CreditThread.RunWorkerAsync(oPending);
+                return;
+            }
 
             //---- logica aggiornamento della label dopo il test ------
             if (oResult.oCode == ErrorCode.OK)
