@@ -65,7 +65,7 @@ namespace Examples
             Console.WriteLine("system-wide hot key Ctrl+Alt+F6 added: " + global);
             form.KeyDown += (sender, e) => hotKeys.OnKeyDown(e);
 
-            // The tab strip: tabs are added once the window is shown (its Load clears the strip).
+            // The tab strip: three tabs with their panels, added once the window is shown.
             tabs.TabSelectedChange += (tab, index) => Console.WriteLine("tab selected: " + tab.TextTabHeader);
             form.Shown += (sender, e) =>
             {

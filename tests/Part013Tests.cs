@@ -158,20 +158,24 @@ namespace Tests
         private static Bitmap Picture() => new Bitmap(10, 40);
 
         [Fact]
-        public void TabStripSwitchesPanelsOfTabsAddedOnceShown()
+        public void TabStripSwitchesPanelsOfTabsAddedBeforeAndAfterItIsShown()
         {
             using (var form = new Form())
             {
                 var tabs = new TabHeaderManager { Dock = DockStyle.Fill };
                 form.Controls.Add(tabs);
-                form.Show();
-                Application.DoEvents();
                 var panels = new Dictionary<string, Panel>();
                 foreach (var key in new[] { "calls", "contacts", "notes" })
                 {
                     panels[key] = new Panel();
                     Assert.True(tabs.CustomAddTabHeaderCtrl(key, key, null, Picture(), Picture(), Picture(), Picture(), null, null, panels[key]));
+                    if (key == "calls")
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                    }
                 }
+                Assert.Equal(3, tabs.CustomGetTabHeaderCount());
                 var selected = new List<string>();
                 tabs.TabSelectedChange += (tab, index) => selected.Add(tab.Name);
 
@@ -198,6 +202,14 @@ namespace Tests
                 Assert.Equal("notes", tabs.CustomGetTabHeaderCtrl(0).Name);
                 Assert.True(tabs.CustomRemoveTabHeaderCtrl("contacts"));
                 Assert.False(tabs.CustomIsKeyPresent("contacts"));
+
+                // A hidden tab is removed by its key; Shift+Tab with no tab shown does nothing.
+                Assert.True(tabs.CustomRemoveTabHeaderCtrl("calls"));
+                Assert.True(tabs.CustomShowTabHeader("notes", false));
+                tabs.TabShiftTab += tab => selected.Add("shift+tab");
+                typeof(TabHeaderManager).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(tabs, new object[] { new Message(), Keys.Shift | Keys.Tab });
+                Assert.Equal(0, tabs.CustomTabCount);
             }
         }
 

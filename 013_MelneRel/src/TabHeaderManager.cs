@@ -477,7 +477,7 @@ namespace MelneRel
             {
                 return false;
             }
-            foreach (TabHeaderCtrl ctrl in CustomTabHeaderCtrlsList)
+            foreach (TabHeaderCtrl ctrl in moLayoutPanel.Controls)
             {
                 if (ctrl.Name.ToLower() == sTabKey.ToLower())
                 {
@@ -786,7 +786,7 @@ namespace MelneRel
             Log("TabHeaderManager_Load");
             if (!DesignMode)
             {
-                moLayoutPanel.Controls.Clear();
+                moLayoutPanel.Controls.Remove(tabHeaderCtrl1);
             }
 
             LoadTabHeaderCtrl();
@@ -901,7 +901,7 @@ namespace MelneRel
             }
             if (keyData == (Keys.Shift | Keys.Tab))
             {
-                if (TabShiftTab != null)
+                if (TabShiftTab != null && CustomTabCount > 0)
                 {
                     if (moTabHeaderList[CustomSelectedTabHeader].Focused)
                     {
