@@ -280,6 +280,8 @@ namespace MelneRel
                     {
                         if (Marshal.GetLastWin32Error() == ERROR_HOTKEY_ALREADY_REGISTERED)
                         {
+                            // Release the primary key too, so that false means nothing is held.
+                            UnregisterGlobalHotKey();
                             return false;
                         }
                     }
