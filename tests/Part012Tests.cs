@@ -81,6 +81,16 @@ namespace Tests
             }
         }
 
+        // Lets the option screen's credit worker report (at most 10 s) until the label shows the gateway's 10.00.
+        private static void WaitForTheCredit(Control label)
+        {
+            for (int i = 0; i < 500 && !label.Text.EndsWith("10.00"); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
         [Fact]
         public void OptionScreenShowsTheCreditChoosesAProviderAndSavesTheAccountCrypted()
         {
@@ -98,11 +108,7 @@ namespace Tests
                 SynchronizationContext.SetSynchronizationContext(new SynchronizationContext());
                 form.Show();
                 Control label = option.Controls["lblCredito"];
-                for (int i = 0; i < 500 && !label.Text.EndsWith("10.00"); i++)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(20);
-                }
+                WaitForTheCredit(label);
                 Assert.Equal("Credito residuo: 10.00", label.Text);
                 Assert.Equal("VERIFICA", option.Controls["cmdVerify"].Text);
 
@@ -140,11 +146,7 @@ namespace Tests
                 ((ComboBox)option.Controls["cboProvider"]).SelectedIndex = 1;
                 silent.Stop();
                 Control label = option.Controls["lblCredito"];
-                for (int i = 0; i < 250 && !label.Text.EndsWith("10.00"); i++)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(20);
-                }
+                WaitForTheCredit(label);
                 Assert.Equal("Credito residuo: 10.00", label.Text);
             }
             SynchronizationContext.SetSynchronizationContext(xunitContext);
